@@ -17,6 +17,7 @@ namespace paipu_seldarex
                     InstanceContext ic = new InstanceContext(new ConCli());
                     pro = new DuplexChannelFactory<Iser>(ic, "conser");
                     ser = pro.CreateChannel();
+                    ((ICommunicationObject)ser).Open();
                 }
                 catch (Exception)
                 {
@@ -44,6 +45,7 @@ namespace paipu_seldarex
                     InstanceContext ic = new InstanceContext(new ConCli());
                     pro = new DuplexChannelFactory<Iser>(ic, "conser");
                     ser = pro.CreateChannel();
+                    ((ICommunicationObject)ser).Open();
                 }
                 catch (Exception)
                 {

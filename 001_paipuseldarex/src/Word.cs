@@ -79,7 +79,7 @@ namespace paipu_seldarex {
                 paipujieguo.Tishi = "邮件合并完毕！";
                 Onpaipujieguo(paipujieguo);
             }
-            if (tilicli.Tiliandstyle.Tilidata.Tili==TiliEnum.oushi || tilicli.Tiliandstyle.Tilidata.Tili==TiliEnum.mscl) {
+            if (tilicli.Tiliandstyle.Tilidata.Tili==TiliEnum.欧式 || tilicli.Tiliandstyle.Tilidata.Tili==TiliEnum.苏式) {
                 if (Onpaipujieguo != null) {
                     paipujieguo.Tishi = "开始划线……";
                     Onpaipujieguo(paipujieguo);
@@ -94,8 +94,8 @@ namespace paipu_seldarex {
                     Onpaipujieguo(paipujieguo);
                 }
             } else{//标记法、索引法添加指定的标题
-                if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.biao
-                  || tilicli.Tiliandstyle.Tilidata.Tili ==TiliEnum.suoyin
+                if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归式
+                  || tilicli.Tiliandstyle.Tilidata.Tili ==TiliEnum.混合式
                     ) {
                     if (Onpaipujieguo != null) {
                         paipujieguo.Tishi = "正在建立标题……";
@@ -240,7 +240,7 @@ namespace paipu_seldarex {
             wordpath = _ActiveDocument.FullName;
 
             //关闭打开的文件
-            if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.oushi || tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.mscl) {
+            if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.欧式 || tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.苏式) {
               // Only the oushi and mscl output window is closed. Other results stay open in Word.
               _ActiveDocument.ActiveWindow.Close(ref missing, ref missing);
             }

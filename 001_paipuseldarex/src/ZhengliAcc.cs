@@ -40,13 +40,13 @@ namespace paipu_seldarex
             //根据类型开始整理不同模式
             switch (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili)
             {
-                case TiliEnum.卧式:
+                case TiliEnum.欧式:
                     //如果是卧式，开始整理
                     ZhengliAccOushi os = new ZhengliAccOushi(this.Tilipaipuforcli);
                     os.OnzhengliAcc += new ZhengliAccOushi.onzhengliAcc(os_OnzhengliAcc);
                     os.Star();
                     break;
-                case TiliEnum.竖式:
+                case TiliEnum.苏式:
                     ZhengliAccShushi ss = new ZhengliAccShushi(this.Tilipaipuforcli);
                     ss.OnzhengliAcc += new ZhengliAccOushi.onzhengliAcc(os_OnzhengliAcc);
                     ss.Star();
@@ -84,8 +84,8 @@ namespace paipu_seldarex
         private void setmulusFordiguiAndhunhe()
         {
             //目录只适合递归和混合
-            if ((this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili != TiliEnum.递归)
-                && (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili != TiliEnum.混合))
+            if ((this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili != TiliEnum.递归式)
+                && (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili != TiliEnum.混合式))
             {
                 return;
             }
@@ -115,7 +115,7 @@ namespace paipu_seldarex
                 string jibiesql = "整理表_" + dr["usernameid"].ToString();
                 string digui_down = "digui_down_" + dr["usernameid"].ToString();
                 //如果策略是递归
-                if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归)
+                if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归式)
                 {
                     tiliDs_digui tli = (object)(this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tilids) as tiliDs_digui;
                     // A Mulus of 0 returns from the whole method, so no later group gets its
@@ -137,7 +137,7 @@ namespace paipu_seldarex
                     strsql += " order by b.id";
                 }
                 //如果策略是混合
-                if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.混合)
+                if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.混合式)
                 {
                     strsql = "insert into " + zhengliname + " (zhengliid,usernameid,biaoti)";
                     strsql += " SELECT min(m.id),b.usernameid,(b.世数+b.名+'公世谱传志_'+b.迁址)"
@@ -185,9 +185,9 @@ namespace paipu_seldarex
         public ZhengliAccOushi(TiliPaipuForCli tilicli)
         {
             this.tilicli = tilicli;
-            // to is set only for the 卧式 layout and stays null otherwise. Every method reading
+            // to is set only for the 欧式 layout (ZhengliAccShushi sets it for 苏式). Every method reading
             // to.Banmian depends on it.
-            if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.卧式)
+            if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.欧式)
             {
                 this.to = (object)(this.tilicli.Tiliandstyle.Tilidata.Tilids) as tiliDs_oushi;
             }

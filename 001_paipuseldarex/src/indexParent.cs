@@ -163,7 +163,7 @@ namespace paipu_seldarex
         private void indexParent_Load(object sender, EventArgs e)
         {
             WinGuanli.OnLoand(this);
-            Utility.ConSer cs = ConSer.conser;
+            ConSer cs = ConSer.conser;
             onlinetoolStripStatusLabel.Text = cs.Inline ? "在线" : "网络已断开，正在连接……";
             cs.Online += new ConSer.oncon(cs_Online);
 
@@ -340,7 +340,7 @@ namespace paipu_seldarex
 
         private void 在线实时世系图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            paipu_seldarex.shixitu.ShixituOnlineGuanli.Get().MdiParent = this;
+            paipu_seldarex.shixitu.ShixituIndexGuanli.Get().MdiParent = this;
         }
 
         private void 打开本地世系图ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -5,6 +5,6 @@ namespace DorneRo
     /// </summary>
     public enum TextShiying : int
     {
-        固定大小=0, 框适应文字 = 1, 文字适应框 = 2
+        固定大小=0, 框适应文字 = 1, 文字适应框 = 2, 横向铺满 = 3
     }
 }

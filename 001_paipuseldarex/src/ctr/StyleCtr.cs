@@ -5,14 +5,11 @@ using System.IO;
 using System.Windows.Forms;
 using WcfService_seldarex_i;
 using Microsoft.Office.Interop.Word;
-using paipu_seldarex.wcfSvr.tili.dayin;
 using Field = Microsoft.Office.Interop.Word.Field;
 using DorneRo;
 using Document = Microsoft.Office.Interop.Word.Document;
 using Application = Microsoft.Office.Interop.Word.Application;
 using System.Threading;
-using DiaoYong;
-using wcfSvr;
 
 namespace paipu_seldarex.ctr
 {

@@ -75,7 +75,7 @@ namespace paipu_seldarex.ctr_shixitu
             // TreeLeve receives the negation of the checkbox.
             shishuPanel = TreeXinxiList.TreeLeve(TreeAtt, sh, danweicomboBox.Text.Trim(), !chicheckBox.Checked);
             
-            if (shishuPanel.TreeAtt.Layout == DorneRo.Layout.rightleft)
+            if (shishuPanel.TreeAtt.Layout == DorneRo.Layout.Horizontal)
             {
                 // The width never shrinks below its current value; the height is the tree plus the
                 // input controls plus a 100 margin.

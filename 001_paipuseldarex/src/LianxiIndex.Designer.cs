@@ -1,0 +1,27 @@
+namespace paipu_seldarex
+{
+    partial class LianxiIndex
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 480);
+            this.Name = "LianxiIndex";
+            this.Text = "联系13亿网服务点";
+            this.ResumeLayout(false);
+        }
+    }
+}

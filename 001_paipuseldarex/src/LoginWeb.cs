@@ -1,0 +1,9 @@
+namespace paipu_seldarex
+{
+    class LoginWeb
+    {
+        public static void GoUrl(string url)
+        {
+        }
+    }
+}

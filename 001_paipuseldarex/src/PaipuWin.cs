@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace paipu_seldarex
+{
+    public partial class PaipuWin : Form
+    {
+        public PaipuWin()
+        {
+            InitializeComponent();
+        }
+        public string Accpath { get; set; }
+    }
+}

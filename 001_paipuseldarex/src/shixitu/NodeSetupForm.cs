@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+namespace paipu_seldarex.shixitu
+{
+    public partial class NodeSetupForm : Form
+    {
+        public NodeSetupForm()
+        {
+            InitializeComponent();
+        }
+        public ShixituIndex Shixitu { get; set; }
+        public DorneRo.IShixituPanel TreePanel { get; set; }
+        public DorneRo.NodeAtt NodeAtt { get; set; }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Threading;
+using seldarex_server;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace paipu_seldarex.Tests
+{
+    /// <summary>
+    /// 在测试中启动服务替代品（端口8741，与测试的App.config一致），数据为data.xml的副本
+    /// </summary>
+    public static class Fuwuqijia
+    {
+        public const int Port = 8741;
+        private static Fuwuqi fwq;
+
+        public static Fuwuqi Start()
+        {
+            if (fwq != null) return fwq;
+            string path = Path.Combine(Path.GetTempPath(), "seldarex_test_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"), path);
+            fwq = Fuwuqi.Start(Port, path);
+            return fwq;
+        }
+
+        public static void Stop()
+        {
+            if (fwq == null) return;
+            fwq.Stop();
+            fwq = null;
+        }
+
+        public static bool Until(Func<bool> f, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (f()) return true;
+                Thread.Sleep(100);
+            }
+            return f();
+        }
+
+        /// <summary>
+        /// 以ConSer登录测试用户
+        /// </summary>
+        public static void Denglu(string username = "zhang")
+        {
+            Start();
+            Assert.True(Until(() =>
+            {
+                try
+                {
+                    var ud = new WcfService_seldarex_i.UserData { username = username, password = "123456" };
+                    ConSer.conser.userdata = ConSer.conser.Ser.UserLogin(ud);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }));
+        }
+    }
+}
