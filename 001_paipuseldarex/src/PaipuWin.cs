@@ -10,5 +10,6 @@ namespace paipu_seldarex
             InitializeComponent();
         }
         public string Accpath { get; set; }
+        public string Tiliname { get; set; }
     }
 }

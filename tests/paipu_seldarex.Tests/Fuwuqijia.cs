@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.ServiceModel.Configuration;
 using System.Threading;
 using seldarex_server;
 using Xunit;
@@ -9,11 +11,14 @@ using Xunit;
 namespace paipu_seldarex.Tests
 {
     /// <summary>
-    /// 在测试中启动服务替代品（端口8741，与测试的App.config一致），数据为data.xml的副本
+    /// 在测试中启动服务替代品（端口取自测试的App.config），数据为data.xml的副本
     /// </summary>
     public static class Fuwuqijia
     {
-        public const int Port = 8741;
+        /// <summary>
+        /// 取自App.config的conser终结点
+        /// </summary>
+        public static readonly int Port = new Uri(((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.ToString()).Port;
         private static Fuwuqi fwq;
 
         public static Fuwuqi Start()
