@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,51 @@ namespace paipu_seldarex.Tests
             Assert.False(ok.Visible);
             ip.Hide();
             ip.Dispose();
+        }
+
+        private static ToolStripMenuItem Caidan(indexParent ip, string name)
+        {
+            return (ToolStripMenuItem)typeof(indexParent).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ip);
+        }
+
+        [Fact]
+        public void WindowMenu_Arranges_Children_And_Tray_Brings_Main_Back()
+        {
+            string old = SetupClass.SetupPath;
+            SetupClass.SetupPath = Path.GetTempFileName();
+            SetupClass.SaveSetup(new SetupClass { CloseTishi = false, Isclose = false });
+            indexParent ip = new indexParent { loginwin = new Form() };
+            try
+            {
+                ip.Show();
+                Caidan(ip, "newWindowToolStripMenuItem").PerformClick();
+                Caidan(ip, "newWindowToolStripMenuItem").PerformClick();
+                Form[] two = ip.MdiChildren.OfType<ZhupuCreate>().ToArray();
+                Assert.Equal(2, two.Length);
+                Caidan(ip, "cascadeToolStripMenuItem").PerformClick();
+                Assert.NotEqual(two[0].Location, two[1].Location);
+                Caidan(ip, "tileVerticalToolStripMenuItem").PerformClick();
+                Assert.Equal(two[0].Top, two[1].Top);
+                Assert.NotEqual(two[0].Left, two[1].Left);
+                Caidan(ip, "tileHorizontalToolStripMenuItem").PerformClick();
+                Assert.Equal(two[0].Left, two[1].Left);
+                Assert.NotEqual(two[0].Top, two[1].Top);
+                Caidan(ip, "closeAllToolStripMenuItem").PerformClick();
+                Assert.True(Fuwuqijia.Until(() => ip.MdiChildren.Length == 0));
+
+                ip.Close();
+                Assert.False(ip.Visible);
+                Assert.False(ip.IsDisposed);
+                Caidan(ip, "显示主窗口ToolStripMenuItem").PerformClick();
+                Assert.True(ip.Visible);
+            }
+            finally
+            {
+                File.Delete(SetupClass.SetupPath);
+                SetupClass.SetupPath = old;
+                ip.Hide();
+                ip.Dispose();
+            }
         }
 
         [Fact]
