@@ -20,7 +20,7 @@ namespace paipu_seldarex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 480);
             this.Name = "IndexBrowser";
-            this.Text = "建立族谱";
+            this.Text = "13亿网";
             this.ResumeLayout(false);
         }
     }
