@@ -97,6 +97,11 @@ namespace paipu_seldarex
                 List<LianxiBase> list = Zhuanhuan(conser.ReturnGetSerJson(request));
                 tishilabel.Text = list.Any(lb => !xiaoxi.ContainsKey(lb.Msgid)) ? "" : "没有更早的消息";
                 Tianjia(list);
+                if (request.Starid > 0)
+                {
+                    xiaoxitextBox.SelectionStart = 0;
+                    xiaoxitextBox.ScrollToCaret();
+                }
             }
             catch (Exception ex)
             {
