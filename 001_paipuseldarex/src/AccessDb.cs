@@ -9,17 +9,15 @@ namespace paipu_seldarex
         OleDbConnection conn;
         public AccessDb(string path)
         {
-            string constr;
+            // 连接串由OleDbConnectionStringBuilder生成：没有OleDb时它先失败，不会留下未构造完的连接对象
             try
             {
-                constr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";";
-                conn = new OleDbConnection(constr);
+                conn = new OleDbConnection(new OleDbConnectionStringBuilder { Provider = "Microsoft.Jet.OLEDB.4.0", DataSource = path }.ConnectionString);
                 conn.Open();
             }
             catch (Exception)
             {
-                constr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + path + ";";
-                conn = new OleDbConnection(constr);
+                conn = new OleDbConnection(new OleDbConnectionStringBuilder { Provider = "Microsoft.ACE.OLEDB.12.0", DataSource = path }.ConnectionString);
                 conn.Open();
             }
         }

@@ -9,8 +9,17 @@ namespace paipu_seldarex
         {
             InitializeComponent();
         }
-        public string ZhifuQian { get; set; }
-        public string ZhifuHou { get; set; }
-        public bool Isbiaoshi { get; set; }
+        /// <summary>
+        /// 字段前的文字
+        /// </summary>
+        public string ZhifuQian { get { return qiantextBox.Text; } }
+        /// <summary>
+        /// 字段后的文字
+        /// </summary>
+        public string ZhifuHou { get { return houtextBox.Text; } }
+        /// <summary>
+        /// 同时添加索引标识
+        /// </summary>
+        public bool Isbiaoshi { get { return biaoshicheckBox.Checked; } }
     }
 }

@@ -286,6 +286,7 @@ namespace Microsoft.Office.Interop.Word {
     public class Tables {
         readonly List<Table> l;
         internal Tables(List<Table> l) { this.l = l; }
+        public int Count => l.Count;
         public Table this[int Index] => l[Index - 1];
     }
 
@@ -301,6 +302,7 @@ namespace Microsoft.Office.Interop.Word {
     public class Rows {
         readonly Table t;
         internal Rows(Table t) { this.t = t; }
+        public int Count => t.rows.Count;
         public Row this[int Index] => new Row(t.rows[Index - 1]);
     }
 
@@ -326,6 +328,7 @@ namespace Microsoft.Office.Interop.Word {
     public class Cells {
         internal readonly List<Cell> l;
         internal Cells(List<Cell> l) { this.l = l; }
+        public int Count => l.Count;
         public Cell this[int Index] => l[Index - 1];
         internal void SelectAll() {
             var sel = l[0].t.d.sel;
