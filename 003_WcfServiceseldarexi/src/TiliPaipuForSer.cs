@@ -6,7 +6,7 @@ namespace WcfService_seldarex_i
     /// All three members start as new objects. Requestbase's Sessionid and Username are still null.
     /// </summary>
     [Serializable]
-    public class TiliPaipuForSer
+    public class TiliPaipuForSer : Iobj
     {
         public RequestBase Requestbase { get { return requestbase; } set { requestbase = value; } }
         private RequestBase requestbase = new RequestBase();

@@ -72,13 +72,14 @@ namespace seldarex_server
 
         public string GetSerJson(byte[] bts)
         {
-            RequestBase request = Obj2Byt.BytesToObject(bts) as RequestBase;
+            object ob = Obj2Byt.BytesToObject(bts);
+            RequestBase request = ob is TiliPaipuForSer ? ((TiliPaipuForSer)ob).Requestbase : ob as RequestBase;
             Func<Iobj, string> f;
             if (request == null || !chuli.TryGetValue(request.Requestenum, out f))
             {
                 return "[]";
             }
-            return f(request);
+            return f((Iobj)ob);
         }
     }
 }
