@@ -13,6 +13,18 @@ namespace paipu_seldarex.ctr_zhupu
         public ZhupuDataSetup()
         {
             InitializeComponent();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono raises CellClick and CellMouseDown for cells only, not for column headers,
+                // and does not show a cell's ContextMenuStrip.
+                mingzhidataGridView.ColumnHeaderMouseClick += (s, e) => mingzhidataGridView_CellClick(s, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+                kaijibasedataGridView.ColumnHeaderMouseClick += (s, e) => kaijibasedataGridView_CellMouseDown(s, e);
+                kaijibasedataGridView.CellMouseUp += (s, e) =>
+                {
+                    if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && kaijibasedataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ContextMenuStrip != null)
+                        kaijibasedataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ContextMenuStrip.Show(Cursor.Position);
+                };
+            }
         }
 
         TiliZhupu tilizhupu = new TiliZhupu();
@@ -107,8 +119,8 @@ namespace paipu_seldarex.ctr_zhupu
             request.Zhupuid = Tilizhupu.Zhupuid;
             request.Lianpuid = Tilizhupu.Lianpuid;
             request.Mingzhi = mingzhitextBox.Text.Trim();
-            // Shishu 0 is the 所有世系 entry, selected by default in showbase.
-            request.Shishu = int.Parse(shishucomboBox.SelectedValue.ToString());
+            // Shishu 0 is the 所有世系 entry, selected by default in showbase (none yet for an unknown book).
+            request.Shishu = shishucomboBox.SelectedValue == null ? 0 : int.Parse(shishucomboBox.SelectedValue.ToString());
 
             DataTable dt = DttoJson.ToDataTable(ConSer.conser.ReturnGetSerJson(request));
             showmingzhi(dt);
@@ -121,6 +133,7 @@ namespace paipu_seldarex.ctr_zhupu
             DataColumn col = new DataColumn();
             col.ColumnName = "选中";
             col.DataType = typeof(bool);
+            col.DefaultValue = false;
             // The checkbox column is added to the table after the service columns, so it is always
             // the last grid column. The click handlers find it by that position.
             dt.Columns.Add(col);
