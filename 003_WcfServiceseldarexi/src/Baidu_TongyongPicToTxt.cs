@@ -1,10 +1,15 @@
 using System;
+using System.Configuration;
 using System.Linq;
 
 namespace WcfService_seldarex_i
 {
     public class Baidu_TongyongPicToTxt
     {
+        /// <summary>
+        /// 文字识别服务的地址：appSettings的OcrUrl，没有时为百度的地址
+        /// </summary>
+        public static string Dizhi = ConfigurationManager.AppSettings["OcrUrl"] ?? "https://aip.baidubce.com/rest/2.0/ocr/v1/general_basic";
         /// <summary>
         /// Returns the recognized lines joined by newlines. If the reply has error_msg set, it
         /// returns that text instead, and if an exception occurs, it returns the exception text.
@@ -14,7 +19,7 @@ namespace WcfService_seldarex_i
         {
             try
             {
-                string myurl = "https://aip.baidubce.com/rest/2.0/ocr/v1/general_basic?access_token=" + Baidu_AccessTokenGet13yi.AccessToken;
+                string myurl = Dizhi + "?access_token=" + Baidu_AccessTokenGet13yi.AccessToken;
                 string value = "image=" + bs.image + "&url=" + bs.url;
                 zhuaquweb zw = new zhuaquweb();
                 string json = zw.PostHtlmCode(myurl, value, "text/xml");

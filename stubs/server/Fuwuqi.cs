@@ -1,5 +1,7 @@
-// Part of the replacement of the online service: hosts Iser over netTcp (security None) on 127.0.0.1.
+// Part of the replacement of the online service: hosts Iser over netTcp (security None) on 127.0.0.1, and the OCR
+// replacement (Shibie) over HTTP on the port of appSettings "ocrport" (port + 1 when the key is missing).
 using System;
+using System.Configuration;
 using System.ServiceModel;
 using WcfService_seldarex_i;
 
@@ -8,6 +10,7 @@ namespace seldarex_server
     public class Fuwuqi
     {
         private ServiceHost host;
+        private Shibie shibie;
         public Fuwu Fuwu { get; private set; }
 
         public static Fuwuqi Start(int port, string datapath)
@@ -21,11 +24,13 @@ namespace seldarex_server
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             fwq.host.AddServiceEndpoint(typeof(Iser), binding, "net.tcp://127.0.0.1:" + port + "/ser");
             fwq.host.Open();
+            fwq.shibie = Shibie.Start(int.Parse(ConfigurationManager.AppSettings["ocrport"] ?? (port + 1).ToString()));
             return fwq;
         }
 
         public void Stop()
         {
+            shibie.Stop();
             try
             {
                 host.Close(TimeSpan.FromSeconds(2));

@@ -152,9 +152,16 @@ namespace paipu_seldarex.upzhupupdf
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
-                if (process.ProcessName == "Acrobat")
+                // A process that ends after GetProcesses throws on ProcessName.
+                try
                 {
-                    process.Kill();
+                    if (process.ProcessName == "Acrobat")
+                    {
+                        process.Kill();
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
         }
@@ -177,7 +184,11 @@ namespace paipu_seldarex.upzhupupdf
             catch (Exception)
             {
             }
-            map.Save(text, ImageFormat.Jpeg);
+            // Saved through a stream: under Mono, Bitmap.Save(path) does not map the backslash path.
+            using (FileStream fs = File.Create(text))
+            {
+                map.Save(fs, ImageFormat.Jpeg);
+            }
             map.Dispose();
             return text;
         }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Net;
 using System.Web;
 using Tesseract;
 using WcfService_seldarex_i;
@@ -18,8 +19,9 @@ namespace paipu_seldarex.upzhupupdf
         public string GetTxt(Bitmap bit, bool IsShupai = false)
         {
             // The Base64 image is URL-encoded before being placed in the request. IsShupai is
-            // passed through unchanged.
-            string img = HttpUtility.UrlEncode(BmpBase64.ImgToBase64String(bit));
+            // passed through unchanged. Not HttpUtility: under Mono, loading System.Web makes WCF
+            // read its client endpoints from web.config, and ConSer can no longer connect.
+            string img = WebUtility.UrlEncode(BmpBase64.ImgToBase64String(bit));
             return Baidu_TongyongPicToTxt.GetTxt(new BaiduImgToSer
             {
                 image = img
