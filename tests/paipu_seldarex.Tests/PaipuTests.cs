@@ -152,6 +152,8 @@ namespace paipu_seldarex.Tests
                 w.Show();
                 Assert.Equal(name, Find<ComboBox>(w, "mubancomboBox").SelectedItem);
                 Button kaishi = Find<Button>(w, "kaishibutton");
+                // 测试线程不跑消息循环：后台任务的进度与完成交给线程池
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
                 kaishi.PerformClick();
                 Assert.True(Fuwuqijia.Until(() => kaishi.Enabled));
                 Assert.Equal("排谱中止：OleDb is not implemented.", Find<StatusStrip>(w, "statusStrip1").Items[0].Text);
