@@ -16,11 +16,11 @@ namespace DorneRo
             switch (danWei)
             {
                 case DanWei.毫米:
-                    outlen = len / 10 / 0.0254M;
+                    outlen = len / 25.4M;
                     break;
 
                 case DanWei.厘米:
-                    outlen = len / 0.0254M;
+                    outlen = len / 2.54M;
                     break;
 
                 case DanWei.英寸:
@@ -46,11 +46,11 @@ namespace DorneRo
             switch (danWei)
             {
                 case DanWei.毫米:
-                    outlen = yc * 0.0254M * 10;
+                    outlen = yc * 25.4M;
                     break;
 
                 case DanWei.厘米:
-                    outlen = yc * 0.0254M;
+                    outlen = yc * 2.54M;
                     break;
 
                 case DanWei.英寸:

@@ -141,6 +141,8 @@ namespace DorneRo
         /// <param name="e"></param>
         private void Item_SizeChanged(object sender, System.EventArgs e)
         {
+            // Mono scales the control in its constructor, before ItemAtt is set.
+            if (this.ItemAtt == null) return;
             this.ItemAtt.Size = this.Size;
         }
 
@@ -151,6 +153,7 @@ namespace DorneRo
         /// <param name="e"></param>
         private void Item_LocationChanged(object sender, System.EventArgs e)
         {
+            if (this.ItemAtt == null) return;
             // Stores the position relative to the node, reversing the offset in wirteitem.
             // Example: node (100,50) and control (130,70) give (30,20).
             Point newPoint = new Point(this.Location.X - this.Node.Location.X, this.Location.Y - this.Node.Location.Y);

@@ -26,6 +26,7 @@ namespace DorneRo
         /// 若这个控件需要内嵌写文本 设置为false 可优化不要创建writeitem 可提升加载速度
         /// </summary>
         public bool IsWriteItem = true;
+        List<Control> itemCtrs = new List<Control>();
         public Node()
         {
             InitializeComponent();
@@ -166,8 +167,10 @@ namespace DorneRo
         /// </summary>
         void writeitem()
         {
-            // One Item control is created per ItemAtt.
+            // One Item control is created per ItemAtt; those of the last build are dropped first.
+            foreach (Control c in itemCtrs) c.Dispose();
             List<Control> cts = new List<Control>();
+            itemCtrs = cts;
             foreach (ItemAtt ia in this.NodeAtt.Items)
             {
                 Item item = new Item();

@@ -85,9 +85,8 @@ namespace DorneRo
             List<NodeAtt> c = nodeAtt.Childs;
             if (Order == Order.LeftToRigth && Layout == Layout.Vertical)
             {
-                // Reverse works on the node's own Childs list, not a copy. Each pass under
-                // LeftToRigth with Vertical flips the stored order, so two passes in a row bring
-                // it back.
+                // Reverse works on the node's own Childs list, not a copy; UpdataNodeAtt() puts
+                // it back after the layout.
                 c.Reverse();
             }
             if (nodeAtt.Display == true)
@@ -110,6 +109,10 @@ namespace DorneRo
             {
                 TreeAttVertical tav = new TreeAttVertical(this);
                 tav.Star();
+                if (Order == Order.LeftToRigth)
+                {
+                    nodeAtts.ForEach(n => n.Childs.Reverse());
+                }
             }
             else
             {

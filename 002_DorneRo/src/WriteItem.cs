@@ -79,6 +79,7 @@ namespace DorneRo
                 ia.Location = stralocation;
                 ia.Size = size;
             }
+            ia.NodeAtt = node.NodeAtt;
             node.NodeAtt.Items.Add(ia);
             // Removes the preview box before the node is rebuilt.
             node.Controls.Clear();

@@ -53,6 +53,7 @@ namespace DorneRo
         {
             IsMove = true;
             Oldpoint = Zhuctr.Location;
+            OldControlsPoint.Clear();
             foreach (Control c in Controls)
             {
                 // Every control must be an Item, otherwise item is null and the next line throws.

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DorneRo;
+using paipu_seldarex.shixitu;
+using Xunit;
+
+namespace paipu_seldarex.Tests
+{
+    /// <summary>
+    /// 世系图模板设计与本地数据导入
+    /// </summary>
+    public class MubanShejiTests
+    {
+        private static void Shubiao(Control c, string shijian, int x, int y)
+        {
+            typeof(Control).GetMethod(shijian, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        private static void Tuodong(Control c, int x, int y, int dx, int dy)
+        {
+            Shubiao(c, "OnMouseDown", x, y);
+            Shubiao(c, "OnMouseMove", x + dx, y + dy);
+            Shubiao(c, "OnMouseUp", x + dx, y + dy);
+        }
+
+        private static T Find<T>(Control f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void Sheji_Draws_Moves_Maps_Saves_And_Chart_Uses_It()
+        {
+            File.Delete(ShixituMuban.Lujing);
+            try
+            {
+                ShixituYuanshu f = new ShixituYuanshu();
+                f.Show();
+                Panel sheji = Find<Panel>(f, "shejiPanel");
+                Node node = sheji.Controls.OfType<Node>().Single();
+                // 拉大节点（右下控制点），再画两个条目
+                Tuodong(node, 1, 1, 0, 0);
+                Label youxia = sheji.Controls.OfType<Label>().Single(l => l.Name == "pickbox4" && l.Visible);
+                Tuodong(youxia, 2, 2, 80, 60);
+                Assert.Equal(new Size(120, 130), new Size(node.NodeAtt.Width, node.NodeAtt.Height));
+                Tuodong(node, 40, 5, 30, 50);
+                Tuodong(node, 80, 60, 30, 60);
+                Assert.Equal(new[] { "名字", "条目2", "条目3" }, node.NodeAtt.Items.Select(i => i.Name));
+                ItemAtt att = node.NodeAtt.Items[1];
+                Assert.Same(node.NodeAtt, att.NodeAtt);
+                Assert.Equal(new Rectangle(40, 5, 30, 50), new Rectangle(att.Location, att.Size));
+
+                // 条目经PickBox移动、改大小；松开鼠标即选中它
+                Item item = sheji.Controls.OfType<Item>().Single(i => i.ItemAtt == att);
+                Tuodong(item, 3, 3, 10, 5);
+                Label zuoshang = sheji.Controls.OfType<Label>().Single(l => l.Name == "pickbox0" && l.Visible);
+                Tuodong(zuoshang, 2, 2, -4, -2);
+                Fuwuqijia.Until(() => false, 1);
+                Assert.Equal(new Rectangle(46, 8, 34, 52), new Rectangle(att.Location, att.Size));
+                Assert.Equal(3, sheji.Controls.OfType<Item>().Count());
+
+                Find<TextBox>(f, "neirongTextBox").Text = "世数";
+                Find<ComboBox>(f, "ziduanComboBox").Text = "shishu";
+                Find<ComboBox>(f, "layoutComboBox").SelectedIndex = 1;
+                ((ToolStrip)Find<Control>(f, "toolStrip1")).Items["baocunButton"].PerformClick();
+                f.Close();
+
+                ShixituMuban mb = ShixituMuban.Get();
+                Assert.Equal(DorneRo.Layout.Vertical, mb.TreeAtt.Layout);
+                ItemAtt a2 = mb.NodeAtt.Items.Single(i => i.Name == "条目2");
+                Assert.Equal(new Rectangle(46, 8, 34, 52), new Rectangle(a2.Location, a2.Size));
+                Assert.Equal("世数", a2.Text);
+                Assert.Equal(new[] { "名字:mingzhi", "条目2:shishu" }, mb.ItemAtFields.Select(z => z.ItemName + ":" + z.FieldName));
+
+                ShixituYuanshu f2 = new ShixituYuanshu();
+                f2.Show();
+                Assert.Equal(3, Find<Panel>(f2, "shejiPanel").Controls.OfType<Item>().Count());
+                f2.Close();
+
+                // 在线数据（服务的renwu）照此模板成图
+                DataTable renwu;
+                var shuju = Fuwuqijia.Start().Fuwu.Shuju;
+                lock (shuju.Suo) renwu = shuju["renwu"].Copy();
+                TreeAtt t = ShixituBendiDaoru.ZuoShu(renwu, "usernameid", "upid", "paixu", 1, 0, mb);
+                Assert.Equal(DorneRo.Layout.Vertical, t.Layout);
+                Assert.Equal("张太公", t.BootNodeAtt.Items[0].Text);
+                Assert.Equal("1", t.BootNodeAtt.Items[1].Text);
+                Assert.Equal("", t.BootNodeAtt.Items[2].Text);
+                Assert.Equal(new Size(120, 130), new Size(t.BootNodeAtt.Width, t.BootNodeAtt.Height));
+                Assert.True(t.NodeAtts.Count > 3);
+            }
+            finally
+            {
+                File.Delete(ShixituMuban.Lujing);
+            }
+        }
+
+        [Fact]
+        public void BendiDaoru_Table_To_Tree_Drops_Daughters_And_Cuts_Depth()
+        {
+            // 本机没有Jet：ExcelDb打开即抛出，窗体把它显示在消息框里
+            Assert.ThrowsAny<Exception>(() => new ExcelDb(Path.Combine(Path.GetTempPath(), "none.xls")));
+
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("fu", typeof(int));
+            dt.Columns.Add("xingming");
+            dt.Columns.Add("性别");
+            dt.Columns.Add("px", typeof(int));
+            dt.Rows.Add(1, 0, "甲", "男", 1);
+            dt.Rows.Add(2, 1, "乙", "男", 1);
+            dt.Rows.Add(3, 1, "丙", "女", 2);
+            dt.Rows.Add(4, 3, "丁", "男", 1);
+            dt.Rows.Add(5, 2, "戊", "男", 2);
+            dt.Rows.Add(6, 2, "己", "男", 1);
+            dt.Rows.Add(7, 6, "庚", "男", 1);
+            ShixituMuban mb = new ShixituMuban { NodeAtt = new NodeAtt() };
+            mb.NodeAtt.Items.Add(new ItemAtt { Name = "名字", NodeAtt = mb.NodeAtt });
+            mb.ItemAtFields.Add(new ItemAtField { ItemName = "名字", FieldName = "xingming" });
+
+            TreeAtt t = ShixituBendiDaoru.ZuoShu(dt, "id", "fu", "px", "1", 0, mb);
+            Assert.Equal(new[] { "甲", "乙", "己", "庚", "戊", "丙", "丁" }, t.NodeAtts.Select(n => n.Items[0].Text));
+            Assert.Equal("3", t.BootNodeAtt.Childs[1].Id);
+
+            mb.TreeAtt.IsNver = false;
+            t = ShixituBendiDaoru.ZuoShu(dt, "id", "fu", "px", "1", 0, mb);
+            Assert.Equal(new[] { "甲", "乙", "己", "庚", "戊" }, t.NodeAtts.Select(n => n.Items[0].Text));
+
+            t = ShixituBendiDaoru.ZuoShu(dt, "id", "fu", "px", "1", 2, mb);
+            Assert.Equal(new[] { "甲", "乙" }, t.NodeAtts.Select(n => n.Items[0].Text));
+            Assert.Equal(new[] { 0, 1 }, t.DicNoeAtt.Keys.OrderBy(k => k));
+        }
+    }
+}
