@@ -70,6 +70,9 @@ namespace DorneRo
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // Mono shows nothing of the controls beneath a transparent one; the item lies on its
+            // node, so the node's colour is drawn instead.
+            if (BackColor == Color.Transparent && Node != null) e.Graphics.Clear(Node.BackColor);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, _BorderColor, _BorderSize, ButtonBorderStyle.Solid,
                                             _BorderColor, _BorderSize, ButtonBorderStyle.Solid,
                                             _BorderColor, _BorderSize, ButtonBorderStyle.Solid,

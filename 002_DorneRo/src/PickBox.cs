@@ -81,7 +81,6 @@ namespace DorneRo
         {
             if (ctl.Parent == null) return;
             if (selected != null && selected != this) selected.ShowHandles(false);
-            selected = this;
             if (handles == null || handleParent != ctl.Parent)
             {
                 RemoveHandles();
@@ -102,6 +101,7 @@ namespace DorneRo
                     handleParent.Controls.Add(h);
                 }
             }
+            selected = this;
             ShowHandles(true);
         }
 

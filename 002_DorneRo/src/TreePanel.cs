@@ -114,7 +114,8 @@ namespace DorneRo
             try
             {
                 treePath.TreeAtt = this.TreeAtt;
-                image = treePath.WriteTreeAsMetafile();
+                // libgdiplus records a metafile but plays it back blank, so under Mono a bitmap is drawn.
+                image = Type.GetType("Mono.Runtime") == null ? (Image)treePath.WriteTreeAsMetafile() : treePath.WriteTree();
                 CreateGraphics().DrawImage(image, 0, 0);
             }
             catch (Exception)

@@ -50,6 +50,7 @@ namespace paipu_seldarex.Tests
                 Label youxia = sheji.Controls.OfType<Label>().Single(l => l.Name == "pickbox4" && l.Visible);
                 Tuodong(youxia, 2, 2, 80, 60);
                 Assert.Equal(new Size(120, 130), new Size(node.NodeAtt.Width, node.NodeAtt.Height));
+                Assert.Equal(new Point(node.Right, node.Bottom), youxia.Location);
                 Tuodong(node, 40, 5, 30, 50);
                 Tuodong(node, 80, 60, 30, 60);
                 Assert.Equal(new[] { "名字", "条目2", "条目3" }, node.NodeAtt.Items.Select(i => i.Name));
