@@ -70,6 +70,9 @@ namespace DorneRo
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // Mono shows nothing of the controls beneath a transparent one; the item lies on its
+            // node, so the node's colour is drawn instead.
+            if (BackColor == Color.Transparent && Node != null) e.Graphics.Clear(Node.BackColor);
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, _BorderColor, _BorderSize, ButtonBorderStyle.Solid,
                                             _BorderColor, _BorderSize, ButtonBorderStyle.Solid,
                                             _BorderColor, _BorderSize, ButtonBorderStyle.Solid,
@@ -141,6 +144,8 @@ namespace DorneRo
         /// <param name="e"></param>
         private void Item_SizeChanged(object sender, System.EventArgs e)
         {
+            // Mono scales the control in its constructor, before ItemAtt is set.
+            if (this.ItemAtt == null) return;
             this.ItemAtt.Size = this.Size;
         }
 
@@ -151,6 +156,7 @@ namespace DorneRo
         /// <param name="e"></param>
         private void Item_LocationChanged(object sender, System.EventArgs e)
         {
+            if (this.ItemAtt == null) return;
             // Stores the position relative to the node, reversing the offset in wirteitem.
             // Example: node (100,50) and control (130,70) give (30,20).
             Point newPoint = new Point(this.Location.X - this.Node.Location.X, this.Location.Y - this.Node.Location.Y);
