@@ -80,7 +80,8 @@ namespace DorneRo
             this.Location = TreeAtt.Location;
             TreePathAndGraphics tpg = new TreePathAndGraphics();
             tpg.TreeAtt = TreeAtt;
-            this.image = tpg.WriteTreeAsMetafile();
+            // libgdiplus (Mono) plays a recorded metafile back blank, so a bitmap is drawn there.
+            this.image = Type.GetType("Mono.Runtime") != null ? (Image)tpg.WriteTree() : tpg.WriteTreeAsMetafile();
             this.selectRects = tpg.SelectItemRects;
         }
         public override void UpSet()

@@ -82,6 +82,8 @@ namespace DorneRo
             // redraw.
             image = null;
             Showmap();
+            // A same-sized tree gets no repaint from the size change, so the old drawing stayed.
+            Invalidate();
         }
 
         /// <summary>
@@ -114,7 +116,8 @@ namespace DorneRo
             try
             {
                 treePath.TreeAtt = this.TreeAtt;
-                image = treePath.WriteTreeAsMetafile();
+                // libgdiplus (Mono) plays a recorded metafile back blank, so a bitmap is drawn there.
+                image = Type.GetType("Mono.Runtime") != null ? (Image)treePath.WriteTree() : treePath.WriteTreeAsMetafile();
                 CreateGraphics().DrawImage(image, 0, 0);
             }
             catch (Exception)
