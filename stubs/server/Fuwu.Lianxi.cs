@@ -25,15 +25,6 @@ namespace seldarex_server
             chuli[RequestEnum.GetLianxiren] = ob => GetLianxiren((RequestBase)ob);
         }
 
-        private bool Youxiao(RequestBase request)
-        {
-            string sessionid;
-            lock (Huihua)
-            {
-                return request.Username != null && Huihua.TryGetValue(request.Username, out sessionid) && sessionid == request.Sessionid;
-            }
-        }
-
         private string SendLianxi(RequestSendLianxi request)
         {
             if (!Youxiao(request)) return "[]";

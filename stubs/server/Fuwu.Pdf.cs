@@ -24,12 +24,8 @@ namespace seldarex_server
 
         private string UpPdf(RequestPdfGuanli rq)
         {
-            string sid;
-            lock (Huihua)
-            {
-                if (rq.Username == null || !Huihua.TryGetValue(rq.Username, out sid) || sid != rq.Sessionid)
-                    return Daan(rq.Pdfid, 0, false, "请先登录！");
-            }
+            if (!Youxiao(rq))
+                return Daan(rq.Pdfid, 0, false, "请先登录！");
             lock (pdfsuo)
             {
                 try

@@ -16,18 +16,9 @@ namespace seldarex_server
             chuli[RequestEnum.GetLastDicLv] = ob => LastDicLv((RequestShixituShishu)ob);
         }
 
-        private bool ShixituHuihua(RequestBase r)
-        {
-            string s;
-            lock (Huihua)
-            {
-                return r.Username != null && Huihua.TryGetValue(r.Username, out s) && s == r.Sessionid;
-            }
-        }
-
         private string ShixituData(RequestShixituData r)
         {
-            if (!ShixituHuihua(r)) return "[]";
+            if (!Youxiao(r)) return "[]";
             lock (Shuju.Suo)
             {
                 DataTable renwu = Shuju["renwu"];
@@ -52,7 +43,7 @@ namespace seldarex_server
 
         private string LastDicLv(RequestShixituShishu r)
         {
-            if (!ShixituHuihua(r)) return "[]";
+            if (!Youxiao(r)) return "[]";
             lock (Shuju.Suo)
             {
                 DataTable dt = new DataTable();

@@ -178,12 +178,7 @@ namespace seldarex_server
         /// </summary>
         private string Paipu(TiliPaipuForSer ser)
         {
-            RequestBase rb = ser.Requestbase;
-            string sessionid;
-            lock (Huihua)
-            {
-                if (rb.Username == null || !Huihua.TryGetValue(rb.Username, out sessionid) || sessionid != rb.Sessionid) return "{}";
-            }
+            if (!Youxiao(ser.Requestbase)) return "{}";
             DataSet ds = new DataSet();
             DataTable jb = ds.Tables.Add("paipu_kaijizhubase");
             jb.Columns.Add("id", typeof(int));

@@ -70,6 +70,18 @@ namespace seldarex_server
             return ud;
         }
 
+        /// <summary>
+        /// 请求的会话是否为该用户登录时所得
+        /// </summary>
+        private bool Youxiao(RequestBase request)
+        {
+            string sessionid;
+            lock (Huihua)
+            {
+                return request.Username != null && Huihua.TryGetValue(request.Username, out sessionid) && sessionid == request.Sessionid;
+            }
+        }
+
         public string GetSerJson(byte[] bts)
         {
             object ob = Obj2Byt.BytesToObject(bts);

@@ -93,28 +93,10 @@ namespace paipu_seldarex.shixitu
                 MessageBox.Show("没有编号为" + usernameid + "的人物！", "世系图");
                 return;
             }
-            ShixituMuban muban = ShixituMuban.Get();
-            DataDiguiToNode digui = new DataDiguiToNode();
-            digui.Dt = dt;
-            digui.Ziji = "usernameid";
-            digui.Fuqin = "upid";
-            digui.Orderziduan = "paixu";
-            digui.Stratvalue = usernameid;
             // 起始人算一代
-            digui.Leve = leve + 1;
-            digui.NodeAtt = muban.NodeAtt;
-            digui.ItemAtFields = muban.ItemAtFields;
-            digui.IsNver = muban.TreeAtt.IsNver;
-
-            TreeAtt treeAtt = new TreeAtt();
-            treeAtt.Layout = muban.TreeAtt.Layout;
-            treeAtt.Order = muban.TreeAtt.Order;
-            treeAtt.NodeAlign = muban.TreeAtt.NodeAlign;
-            treeAtt.IsNver = muban.TreeAtt.IsNver;
-            treeAtt.BackColor = muban.TreeAtt.BackColor;
+            TreeAtt treeAtt = ShixituBendiDaoru.ZuoShu(dt, "usernameid", "upid", "paixu", usernameid, leve + 1, ShixituMuban.Get());
             DataRow dr = dt.Rows[0];
             treeAtt.Name = dr["mingzhi"] + "世系图";
-            treeAtt.BootNodeAtt = digui.BootNodeAtt();
 
             TreeAttSave treeAttSave = new TreeAttSave();
             treeAttSave.TreeAtt = treeAtt;
