@@ -38,7 +38,7 @@ namespace CefSharp.WinForms
         {
             base.OnPaint(e);
             TextRenderer.DrawText(e.Graphics, Address ?? "", Font, ClientRectangle, ForeColor,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
         }
     }
 }

@@ -188,6 +188,16 @@ namespace paipu_seldarex.Tests
                 kai = f.Text == "节点属性_张太公";
                 Zhao<Button>(f, "cancelbutton").PerformClick();
             });
+            // 双击先弹出"ok"提示（Mono的MessageBoxForm），确认后才是节点属性
+            Timer ok = new Timer { Interval = 100 };
+            ok.Tick += (s, e) =>
+            {
+                Form mb = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                if (mb == null) return;
+                ok.Stop();
+                mb.DialogResult = DialogResult.OK;
+            };
+            ok.Start();
             Shubiao(panel, "OnMouseDoubleClick", MouseButtons.Left, Zhongxin(panel, "1"));
             Assert.True(kai);
         }

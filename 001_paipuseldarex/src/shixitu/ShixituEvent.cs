@@ -35,6 +35,7 @@ namespace paipu_seldarex.shixitu
 
         private void TreePanel_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            MessageBox.Show("ok");
             // A snapshot is iterated, so changes to SelectRects while a dialog is open do not
             // break the loop. Each overlapping box under the cursor opens its own dialog in turn.
             foreach (var rt in TreePanel.SelectRects.ToArray())
