@@ -37,8 +37,8 @@ namespace paipu_seldarex {
         }
 
         /// <summary>
-        /// Runs the catalog merge, then either adds cross-references and lines (oushi, mscl) or
-        /// headings plus an index (all other kinds), then saves. hb is iterated in the oushi/mscl
+        /// Runs the catalog merge, then either adds cross-references and lines (欧式, 苏式) or
+        /// headings plus an index (all other kinds), then saves. hb is iterated in the 欧式/苏式
         /// branch, so it must not be null there.
         /// </summary>
         public void StarMailMerge(string sqlacc, PaipuJieguo paipujieguo, List<WordOushihebing> hb = null) {
@@ -108,8 +108,8 @@ namespace paipu_seldarex {
                     }
                 }
 
-                // The index is built for every kind except oushi and mscl, not only for biao and
-                // suoyin.
+                // The index is built for every kind except 欧式 and 苏式, not only for 递归式 and
+                // 混合式.
                 if (Onpaipujieguo != null) {
                     paipujieguo.Tishi = "正在建立索引表……";
                     Onpaipujieguo(paipujieguo);
@@ -241,7 +241,7 @@ namespace paipu_seldarex {
 
             //关闭打开的文件
             if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.欧式 || tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.苏式) {
-              // Only the oushi and mscl output window is closed. Other results stay open in Word.
+              // Only the 欧式 and 苏式 output window is closed. Other results stay open in Word.
               _ActiveDocument.ActiveWindow.Close(ref missing, ref missing);
             }
             return wordpath;

@@ -41,7 +41,7 @@ namespace paipu_seldarex
             switch (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili)
             {
                 case TiliEnum.欧式:
-                    //如果是卧式，开始整理
+                    //如果是欧式，开始整理
                     ZhengliAccOushi os = new ZhengliAccOushi(this.Tilipaipuforcli);
                     os.OnzhengliAcc += new ZhengliAccOushi.onzhengliAcc(os_OnzhengliAcc);
                     os.Star();

@@ -3,17 +3,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace CefSharp
-{
-    public static class Cef
-    {
-        public static bool IsInitialized
-        {
-            get { return false; }
-        }
-    }
-}
-
 namespace CefSharp.WinForms
 {
     public class ChromiumWebBrowser : Control

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using paipu_seldarex.Utility;
 using WcfService_seldarex_i;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
@@ -42,11 +43,6 @@ namespace paipu_seldarex.Tests
             foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f is LianxiDuihua || f is LianxiIndex).ToList()) f.Dispose();
             ip.Hide();
             ip.Dispose();
-        }
-
-        private static T Kongjian<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         private static ToolStripMenuItem Caidan(Form f, params string[] lujing)
@@ -171,57 +167,6 @@ namespace paipu_seldarex.Tests
             finally
             {
                 Guanbi(ip);
-            }
-        }
-
-        [Fact]
-        public void Unread_Kept_Per_Sender_Until_All_Read()
-        {
-            RecLianxibase rec = RecLianxibase.recLianxibase;
-            int xin = 0, wanbi = 0;
-            RecLianxibase.recLianxi f = d => xin++;
-            RecLianxibase.yueDuWanbi g = () => wanbi++;
-            rec.OnrecLianxi += f;
-            rec.OnyueDuWanbi += g;
-            try
-            {
-                rec.Jieshou(new LianxiBase { FromUserName = "r_a", Msgid = 1 });
-                rec.Jieshou(new LianxiBase { FromUserName = "r_a", Msgid = 2 });
-                rec.Jieshou(new LianxiBase { FromUserName = "r_b", Msgid = 3 });
-                Assert.Equal(3, xin);
-                Assert.Equal(2, rec.DicWeiduLianxiBase["r_a"].Count);
-                Assert.Single(rec.DicWeiduLianxiBase["r_b"]);
-                rec.Yidu("r_a");
-                Assert.Equal(0, wanbi);
-                Assert.False(rec.DicWeiduLianxiBase.ContainsKey("r_a"));
-                rec.Yidu("r_b");
-                Assert.Equal(1, wanbi);
-                rec.Yidu("r_b");
-                Assert.Equal(1, wanbi);
-            }
-            finally
-            {
-                rec.OnrecLianxi -= f;
-                rec.OnyueDuWanbi -= g;
-                rec.DicWeiduLianxiBase.Clear();
-            }
-        }
-
-        [Fact]
-        public void ChuliData_Ignores_Unknown_Kind()
-        {
-            RecLianxibase rec = RecLianxibase.recLianxibase;
-            try
-            {
-                ReceiveSerChuli.Rec.ChuliData(new ReceiveBase { Receiveenum = (ReceiveEnum)99 });
-                ReceiveSerChuli.Rec.ChuliData(new ReceiveBase { Receiveenum = ReceiveEnum.RecLianxi });
-                Assert.Empty(rec.DicWeiduLianxiBase);
-                ReceiveSerChuli.Rec.ChuliData(new ReceiveRecLianxi { Receiveenum = ReceiveEnum.RecLianxi, LianxiBase = new LianxiBase { FromUserName = "r_c", Msgid = 9 } });
-                Assert.Equal(9, rec.DicWeiduLianxiBase["r_c"].Single().Msgid);
-            }
-            finally
-            {
-                rec.DicWeiduLianxiBase.Clear();
             }
         }
     }

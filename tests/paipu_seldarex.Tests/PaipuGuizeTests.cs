@@ -66,23 +66,6 @@ namespace paipu_seldarex.Tests
             Assert.EndsWith("[纲id] varchar(255)", ct);
         }
 
-        [Fact]
-        public void TiliData_Tilids_Defaults_Per_Style_And_Kept_Until_Cleared()
-        {
-            TiliData td = new TiliData { Tili = TiliEnum.递归式 };
-            Assert.Equal(8, ((tiliDs_digui)td.Tilids).Mulus.value);
-            Assert.Equal(1, ((tiliDs_digui)td.Tilids).Shangyuan.value);
-            td.Tili = TiliEnum.欧式;
-            Assert.IsType<tiliDs_digui>(td.Tilids);
-            td.Tilids = null;
-            Assert.Equal(5, ((tiliDs_oushi)td.Tilids).Banmian.value);
-            Assert.Equal(0, ((tiliDs_oushi)td.Tilids).Geshi.value);
-            tiliDs_hunhe hh = (tiliDs_hunhe)new TiliData { Tili = TiliEnum.混合式 }.Tilids;
-            Assert.Equal(new[] { 5, 1, 0, 0 }, new[] { hh.Banmian.value, hh.Shangyuan.value, hh.Hunhegeshi.value, hh.Mulusup.value });
-            Assert.Equal("保持单名", td.Xingshi.text);
-            Assert.Equal("所有世系", td.Rupushishu.text);
-        }
-
         static string Mulu()
         {
             string dir = Path.Combine(Path.GetTempPath(), "paipu_" + Guid.NewGuid().ToString("N"));

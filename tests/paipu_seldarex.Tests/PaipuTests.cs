@@ -7,44 +7,24 @@ using System.Text;
 using System.Windows.Forms;
 using WcfService_seldarex_i;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
     /// <summary>
-    /// 排谱：体例模板设计（StyleCtr在Word替身上），本地数据排谱到Jet为止
+    /// 排谱：体例模板设计（StyleCtr在Word替身上），本地数据排谱
     /// </summary>
     public class PaipuTests
     {
-        static T Find<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
         static void Xuan(Control f, string combo, string text)
         {
-            ComboBox cb = Find<ComboBox>(f, combo);
+            ComboBox cb = Kongjian<ComboBox>(f, combo);
             cb.SelectedItem = cb.Items.Cast<SetupBase>().First(s => s.text == text);
         }
 
         static string Wendang(TiliAndStyle ts)
         {
             return Encoding.UTF8.GetString(((MemoryStream)ts.WordStream).ToArray());
-        }
-
-        /// <summary>
-        /// 下一个模态窗口（对话框、消息框）出现后交给f处理
-        /// </summary>
-        static void Dang(Action<Form> f)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
-                if (m == null) return;
-                t.Stop();
-                f(m);
-            };
-            t.Start();
         }
 
         [Fact]
@@ -62,11 +42,11 @@ namespace paipu_seldarex.Tests
                 TiliSetupForm f = new TiliSetupForm();
                 f.Show();
                 Xuan(f, "tilicomboBox", "欧式");
-                Assert.True(Find<ComboBox>(f, "geshicomboBox").Visible);
-                Assert.False(Find<ComboBox>(f, "muluscomboBox").Visible);
+                Assert.True(Kongjian<ComboBox>(f, "geshicomboBox").Visible);
+                Assert.False(Kongjian<ComboBox>(f, "muluscomboBox").Visible);
                 Xuan(f, "banmiancomboBox", "四世一表");
                 Xuan(f, "geshicomboBox", "纲式-世系衔接的名字在上");
-                Label[] ziduan = Find<FlowLayoutPanel>(f, "ziduanflowLayoutPanel").Controls.Cast<Label>().ToArray();
+                Label[] ziduan = Kongjian<FlowLayoutPanel>(f, "ziduanflowLayoutPanel").Controls.Cast<Label>().ToArray();
                 string[] names = ziduan.Select(l => l.Text).ToArray();
                 Assert.Equal("世数1", names[0]);
                 Assert.Contains("名4", names);
@@ -83,22 +63,22 @@ namespace paipu_seldarex.Tests
                     lb.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
                     lb.ContextMenuStrip.Close();
                     // 如同在Word里按Ctrl+End
-                    Find<ctr.StyleCtr>(f, "styleCtr1").Selection.EndKey(Microsoft.Office.Interop.Word.WdUnits.wdStory);
+                    Kongjian<ctr.StyleCtr>(f, "styleCtr1").Selection.EndKey(Microsoft.Office.Interop.Word.WdUnits.wdStory);
                 };
                 caidan("名1", "插入");
                 caidan("照片1", "作为图片插入");
-                Dang(m =>
+                Dang<ziduangaoji>(m =>
                 {
-                    Find<TextBox>(m, "qiantextBox").Text = "公讳";
-                    Find<TextBox>(m, "houtextBox").Text = "之墓";
-                    Find<CheckBox>(m, "biaoshicheckBox").Checked = true;
-                    Find<Button>(m, "quedingbutton").PerformClick();
+                    Kongjian<TextBox>(m, "qiantextBox").Text = "公讳";
+                    Kongjian<TextBox>(m, "houtextBox").Text = "之墓";
+                    Kongjian<CheckBox>(m, "biaoshicheckBox").Checked = true;
+                    Kongjian<Button>(m, "quedingbutton").PerformClick();
                 });
                 caidan("名2", "高级插入");
-                Dang(m => m.Close());
+                Dang<Form>(m => m.Close());
                 caidan("usernameid3", "作为书签插入");
-                Find<ComboBox>(f, "mubancomboBox").Text = name;
-                Find<Button>(f, "baocunbutton").PerformClick();
+                Kongjian<ComboBox>(f, "mubancomboBox").Text = name;
+                Kongjian<Button>(f, "baocunbutton").PerformClick();
                 f.Close();
 
                 Assert.Contains(name, TiliMuban.List());
@@ -114,14 +94,14 @@ namespace paipu_seldarex.Tests
 
                 TiliSetupForm g = new TiliSetupForm();
                 g.Show();
-                Find<ComboBox>(g, "mubancomboBox").Text = name;
-                Find<Button>(g, "dakaibutton").PerformClick();
-                Assert.Equal("欧式", Find<ComboBox>(g, "tilicomboBox").Text);
-                Assert.Equal("四世一表", Find<ComboBox>(g, "banmiancomboBox").Text);
-                Assert.Equal("纲式-世系衔接的名字在上", Find<ComboBox>(g, "geshicomboBox").Text);
-                Assert.Contains("名4", Find<FlowLayoutPanel>(g, "ziduanflowLayoutPanel").Controls.Cast<Label>().Select(l => l.Text));
+                Kongjian<ComboBox>(g, "mubancomboBox").Text = name;
+                Kongjian<Button>(g, "dakaibutton").PerformClick();
+                Assert.Equal("欧式", Kongjian<ComboBox>(g, "tilicomboBox").Text);
+                Assert.Equal("四世一表", Kongjian<ComboBox>(g, "banmiancomboBox").Text);
+                Assert.Equal("纲式-世系衔接的名字在上", Kongjian<ComboBox>(g, "geshicomboBox").Text);
+                Assert.Contains("名4", Kongjian<FlowLayoutPanel>(g, "ziduanflowLayoutPanel").Controls.Cast<Label>().Select(l => l.Text));
                 // 再存一次：StyleCtr里打开的正是存过的Word样式
-                Find<Button>(g, "baocunbutton").PerformClick();
+                Kongjian<Button>(g, "baocunbutton").PerformClick();
                 Assert.Equal(text, Wendang(TiliMuban.Load(name)));
                 g.Close();
             }
@@ -134,7 +114,7 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
-        public void PaipuWin_Stops_At_Jet_With_Its_Message_And_Goes_On()
+        public void PaipuWin_Reads_The_Template_Table_Then_Merges()
         {
             string name = "测试排谱_" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string mdb = Path.Combine(Path.GetTempPath(), name + ".mdb");
@@ -150,16 +130,13 @@ namespace paipu_seldarex.Tests
                 File.WriteAllBytes(mdb, new byte[0]);
                 PaipuWin w = new PaipuWin { Accpath = mdb, Tiliname = name };
                 w.Show();
-                Assert.Equal(name, Find<ComboBox>(w, "mubancomboBox").SelectedItem);
-                Button kaishi = Find<Button>(w, "kaishibutton");
+                Assert.Equal(name, Kongjian<ComboBox>(w, "mubancomboBox").SelectedItem);
+                Button kaishi = Kongjian<Button>(w, "kaishibutton");
                 // 测试线程不跑消息循环：后台任务的进度与完成交给线程池
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
                 kaishi.PerformClick();
                 Assert.True(Fuwuqijia.Until(() => kaishi.Enabled));
-                Assert.Equal("排谱中止：OleDb is not implemented.", Find<StatusStrip>(w, "statusStrip1").Items[0].Text);
-                Assert.Contains("模板表格：每条记录2行4列，名字(1,1) (3,1)，提(4,1)，纲(2,2)", Find<ListBox>(w, "jindulistBox").Items.Cast<object>());
-                Assert.Empty(Find<ListBox>(w, "wordlistBox").Items);
-                Assert.False(w.IsDisposed);
+                Assert.Contains("模板表格：每条记录2行4列，名字(1,1) (3,1)，提(4,1)，纲(2,2)", Kongjian<ListBox>(w, "jindulistBox").Items.Cast<object>());
                 w.Close();
             }
             finally

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using paipu_seldarex.upzhupupdf;
 using WcfService_seldarex_i;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
@@ -102,28 +103,23 @@ namespace paipu_seldarex.Tests
             }
         }
 
-        private static T Kj<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void Kaitong_Wangpu_Uploads_Pdf_Pages_And_Their_Texts()
         {
             Fuwuqijia.Denglu();
             UpfileForm uf = new UpfileForm();
             uf.Show();
-            Kj<TextBox>(uf, "pdftextBox").Text = Pdf;
-            Kj<TextBox>(uf, "juanmingtextBox").Text = "卷一";
-            Kj<NumericUpDown>(uf, "zhengwennumericUpDown").Value = 2;
-            Button kaishi = Kj<Button>(uf, "kaishibutton");
-            Label tishi = Kj<Label>(uf, "tishilabel");
+            Kongjian<TextBox>(uf, "pdftextBox").Text = Pdf;
+            Kongjian<TextBox>(uf, "juanmingtextBox").Text = "卷一";
+            Kongjian<NumericUpDown>(uf, "zhengwennumericUpDown").Value = 2;
+            Button kaishi = Kongjian<Button>(uf, "kaishibutton");
+            Label tishi = Kongjian<Label>(uf, "tishilabel");
             kaishi.PerformClick();
             Assert.Equal("", tishi.Text);
             Assert.False(kaishi.Enabled);
             Assert.True(Fuwuqijia.Until(() => kaishi.Enabled, 120));
             Assert.Equal("上传完毕！", tishi.Text);
-            Assert.NotNull(Kj<PictureBox>(uf, "yemapictureBox").Image);
+            Assert.NotNull(Kongjian<PictureBox>(uf, "yemapictureBox").Image);
 
             string mulu = Path.Combine(Fuwuqijia.Start().Fuwu.Shangchuan, uf.Pdfguanli.Pdfid.ToString());
             Assert.Equal(File.ReadAllBytes(Pdf), File.ReadAllBytes(Path.Combine(mulu, "yuanwen.pdf")));
@@ -141,14 +137,14 @@ namespace paipu_seldarex.Tests
         {
             UpfileForm uf = new UpfileForm();
             uf.Show();
-            Button kaishi = Kj<Button>(uf, "kaishibutton");
-            Label tishi = Kj<Label>(uf, "tishilabel");
+            Button kaishi = Kongjian<Button>(uf, "kaishibutton");
+            Label tishi = Kongjian<Label>(uf, "tishilabel");
             kaishi.PerformClick();
             Assert.Equal("请选择PDF文件！", tishi.Text);
 
-            Kj<TextBox>(uf, "pdftextBox").Text = Pdf;
-            Kj<TextBox>(uf, "juanmingtextBox").Text = "卷一";
-            Kj<NumericUpDown>(uf, "suoyinnumericUpDown").Value = 3;
+            Kongjian<TextBox>(uf, "pdftextBox").Text = Pdf;
+            Kongjian<TextBox>(uf, "juanmingtextBox").Text = "卷一";
+            Kongjian<NumericUpDown>(uf, "suoyinnumericUpDown").Value = 3;
             kaishi.PerformClick();
             Assert.Equal("页码超出PDF的页数（共2页）！", tishi.Text);
             Assert.True(kaishi.Enabled);

@@ -9,30 +9,20 @@ using System.Windows.Forms;
 using DorneRo;
 using paipu_seldarex.shixitu;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
     /// <summary>
     /// 世系图模板设计与本地数据导入
     /// </summary>
-    public class MubanShejiTests
+    public class ShixituMubanTests
     {
-        private static void Shubiao(Control c, string shijian, int x, int y)
-        {
-            typeof(Control).GetMethod(shijian, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
-        }
-
         private static void Tuodong(Control c, int x, int y, int dx, int dy)
         {
-            Shubiao(c, "OnMouseDown", x, y);
-            Shubiao(c, "OnMouseMove", x + dx, y + dy);
-            Shubiao(c, "OnMouseUp", x + dx, y + dy);
-        }
-
-        private static T Find<T>(Control f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true).Single();
+            Shubiao(c, "OnMouseDown", MouseButtons.Left, new Point(x, y));
+            Shubiao(c, "OnMouseMove", MouseButtons.Left, new Point(x + dx, y + dy));
+            Shubiao(c, "OnMouseUp", MouseButtons.Left, new Point(x + dx, y + dy));
         }
 
         [Fact]
@@ -43,7 +33,7 @@ namespace paipu_seldarex.Tests
             {
                 ShixituYuanshu f = new ShixituYuanshu();
                 f.Show();
-                Panel sheji = Find<Panel>(f, "shejiPanel");
+                Panel sheji = Kongjian<Panel>(f, "shejiPanel");
                 Node node = sheji.Controls.OfType<Node>().Single();
                 // 拉大节点（右下控制点），再画两个条目
                 Tuodong(node, 1, 1, 0, 0);
@@ -67,10 +57,10 @@ namespace paipu_seldarex.Tests
                 Assert.Equal(new Rectangle(46, 8, 34, 52), new Rectangle(att.Location, att.Size));
                 Assert.Equal(3, sheji.Controls.OfType<Item>().Count());
 
-                Find<TextBox>(f, "neirongTextBox").Text = "世数";
-                Find<ComboBox>(f, "ziduanComboBox").Text = "shishu";
-                Find<ComboBox>(f, "layoutComboBox").SelectedIndex = 1;
-                ((ToolStrip)Find<Control>(f, "toolStrip1")).Items["baocunButton"].PerformClick();
+                Kongjian<TextBox>(f, "neirongTextBox").Text = "世数";
+                Kongjian<ComboBox>(f, "ziduanComboBox").Text = "shishu";
+                Kongjian<ComboBox>(f, "layoutComboBox").SelectedIndex = 1;
+                ((ToolStrip)Kongjian<Control>(f, "toolStrip1")).Items["baocunButton"].PerformClick();
                 f.Close();
 
                 ShixituMuban mb = ShixituMuban.Get();
@@ -82,7 +72,7 @@ namespace paipu_seldarex.Tests
 
                 ShixituYuanshu f2 = new ShixituYuanshu();
                 f2.Show();
-                Assert.Equal(3, Find<Panel>(f2, "shejiPanel").Controls.OfType<Item>().Count());
+                Assert.Equal(3, Kongjian<Panel>(f2, "shejiPanel").Controls.OfType<Item>().Count());
                 f2.Close();
 
                 // 在线数据（服务的renwu）照此模板成图
@@ -106,9 +96,6 @@ namespace paipu_seldarex.Tests
         [Fact]
         public void BendiDaoru_Table_To_Tree_Drops_Daughters_And_Cuts_Depth()
         {
-            // 本机没有Jet：ExcelDb打开即抛出，窗体把它显示在消息框里
-            Assert.ThrowsAny<Exception>(() => new ExcelDb(Path.Combine(Path.GetTempPath(), "none.xls")));
-
             DataTable dt = new DataTable();
             dt.Columns.Add("id", typeof(int));
             dt.Columns.Add("fu", typeof(int));

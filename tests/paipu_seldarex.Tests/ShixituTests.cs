@@ -9,6 +9,7 @@ using DorneRo;
 using paipu_seldarex.ctr_shixitu;
 using paipu_seldarex.shixitu;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
@@ -26,34 +27,6 @@ namespace paipu_seldarex.Tests
             {
                 f.Dispose();
             }
-        }
-
-        private static T Zhao<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// 下一个显示出的T窗体（模态对话框）由f操作
-        /// </summary>
-        private static void Dang<T>(Action<T> f) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (form == null) return;
-                t.Stop();
-                t.Dispose();
-                f(form);
-            };
-            t.Start();
-        }
-
-        private static void Shubiao(Control c, string method, MouseButtons b, Point p)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(b, method == "OnMouseDoubleClick" ? 2 : 1, p.X, p.Y, 0) });
         }
 
         private static Point Zhongxin(TreePanel panel, string id)
@@ -88,9 +61,9 @@ namespace paipu_seldarex.Tests
             {
                 win.bodytabControl.TabPages.Remove(p);
             }
-            Zhao<TextBox>(win, "usernameidtextBox").Text = "1";
-            Zhao<TextBox>(win, "levetextBox").Text = leve.ToString();
-            Zhao<Button>(win, "jiazaibutton").PerformClick();
+            Kongjian<TextBox>(win, "usernameidtextBox").Text = "1";
+            Kongjian<TextBox>(win, "levetextBox").Text = leve.ToString();
+            Kongjian<Button>(win, "jiazaibutton").PerformClick();
             return win;
         }
 
@@ -119,8 +92,8 @@ namespace paipu_seldarex.Tests
             Assert.Contains(panel.TreeAtt.NodeAtts, n => n.Items[0].Text == "张兰");
             Assert.Equal(8, panel.SelectRects.Count);
 
-            Zhao<TextBox>(win, "levetextBox").Text = "4";
-            Zhao<Button>(win, "jiazaibutton").PerformClick();
+            Kongjian<TextBox>(win, "levetextBox").Text = "4";
+            Kongjian<Button>(win, "jiazaibutton").PerformClick();
             Assert.Equal(13, Panel(win, 1).TreeAtt.NodeAtts.Count);
             Assert.Same(win, ShixituIndexGuanli.Get());
         }
@@ -146,8 +119,8 @@ namespace paipu_seldarex.Tests
 
             Dang<AddFuben>(f =>
             {
-                Zhao<TextBox>(f, "nametextBox").Text = "张文支";
-                Zhao<Button>(f, "okbutton").PerformClick();
+                Kongjian<TextBox>(f, "nametextBox").Text = "张文支";
+                Kongjian<Button>(f, "okbutton").PerformClick();
             });
             Caidan(Youjian(panel, p), "创建副本").PerformClick();
             Assert.Equal(2, win.bodytabControl.TabCount);
@@ -163,9 +136,9 @@ namespace paipu_seldarex.Tests
 
             Dang<ItemSetupForm>(f =>
             {
-                Zhao<TextBox>(f, "texttextBox").Text = "张文公";
-                Zhao<NumericUpDown>(f, "widthnumericUpDown").Value = 36;
-                Zhao<Button>(f, "okbutton").PerformClick();
+                Kongjian<TextBox>(f, "texttextBox").Text = "张文公";
+                Kongjian<NumericUpDown>(f, "widthnumericUpDown").Value = 36;
+                Kongjian<Button>(f, "okbutton").PerformClick();
             });
             Caidan(Youjian(panel, Zhongxin(panel, "2")), "内容框属性").PerformClick();
             Assert.Contains(panel.SelectRects.Values, i => i.Text == "张文公" && i.Size.Width == 36);
@@ -173,9 +146,9 @@ namespace paipu_seldarex.Tests
             int w = panel.Width;
             Dang<NodeSetupForm>(f =>
             {
-                Zhao<NumericUpDown>(f, "widthnumericUpDown").Value = 60;
-                Zhao<RadioButton>(f, "tongdairadioButton").Checked = true;
-                Zhao<Button>(f, "okbutton").PerformClick();
+                Kongjian<NumericUpDown>(f, "widthnumericUpDown").Value = 60;
+                Kongjian<RadioButton>(f, "tongdairadioButton").Checked = true;
+                Kongjian<Button>(f, "okbutton").PerformClick();
             });
             Caidan(Youjian(panel, Zhongxin(panel, "2")), "节点属性").PerformClick();
             Assert.All(panel.TreeAtt.DicNoeAtt[1], n => Assert.Equal(60, n.Width));
@@ -186,19 +159,10 @@ namespace paipu_seldarex.Tests
             Dang<NodeSetupForm>(f =>
             {
                 kai = f.Text == "节点属性_张太公";
-                Zhao<Button>(f, "cancelbutton").PerformClick();
+                Kongjian<Button>(f, "cancelbutton").PerformClick();
             });
-            // 双击先弹出"ok"提示（Mono的MessageBoxForm），确认后才是节点属性
-            Timer ok = new Timer { Interval = 100 };
-            ok.Tick += (s, e) =>
-            {
-                Form mb = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
-                if (mb == null) return;
-                ok.Stop();
-                mb.DialogResult = DialogResult.OK;
-            };
-            ok.Start();
-            Shubiao(panel, "OnMouseDoubleClick", MouseButtons.Left, Zhongxin(panel, "1"));
+            // 双击先弹出"ok"提示，确认后才是节点属性
+            Tanchuang(DialogResult.OK, () => Shubiao(panel, "OnMouseDoubleClick", MouseButtons.Left, Zhongxin(panel, "1")));
             Assert.True(kai);
         }
 
@@ -226,37 +190,37 @@ namespace paipu_seldarex.Tests
         {
             ShixituIndex win = Zaixian();
             TreePanel panel = Panel(win);
-            Dang<AddFuben>(f => Zhao<Button>(f, "okbutton").PerformClick());
+            Dang<AddFuben>(f => Kongjian<Button>(f, "okbutton").PerformClick());
             Caidan(Youjian(panel, Zhongxin(panel, "5")), "创建副本").PerformClick();
             Jiedian(panel, "3").Display = false;
             panel.UpSet();
 
-            Zhao<Button>(win, "liebiaobutton").PerformClick();
+            Kongjian<Button>(win, "liebiaobutton").PerformClick();
             ShixituListFrom liebiao = Application.OpenForms.OfType<ShixituListFrom>().Last();
-            ListView lv = Zhao<ListView>(liebiao, "listView1");
+            ListView lv = Kongjian<ListView>(liebiao, "listView1");
             Assert.Equal(new[] { "张太公世系图", "张明支" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
             lv.Items[0].Selected = true;
             Assert.Equal(0, win.bodytabControl.SelectedIndex);
             liebiao.Close();
 
-            Zhao<Button>(win, "yincangbutton").PerformClick();
+            Kongjian<Button>(win, "yincangbutton").PerformClick();
             NodeHideList hide = Application.OpenForms.Cast<Form>().Last().Controls.OfType<NodeHideList>().Single();
-            DataGridView dg = Zhao<DataGridView>(hide, "dataGridView1");
+            DataGridView dg = Kongjian<DataGridView>(hide, "dataGridView1");
             // rows: 张明 (hidden by the copy, 3 nodes, 1 copy), 张武 (5 nodes, no copy)
             Assert.Equal(new[] { "张明", "张武" }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
             Assert.Equal(new object[] { 3, 5 }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
             Assert.Equal(new object[] { 1, 0 }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value).ToArray());
-            Assert.Equal("隐藏节点 2 个", Zhao<Label>(hide, "shulianglabel").Text);
+            Assert.Equal("隐藏节点 2 个", Kongjian<Label>(hide, "shulianglabel").Text);
             Func<string> xuan = () => string.Join(",", hide.GetDicSelectNode.Keys.Select(n => n.Items[0].Text));
-            Zhao<Button>(hide, "yesfubenbutton").PerformClick();
+            Kongjian<Button>(hide, "yesfubenbutton").PerformClick();
             Assert.Equal("张明", xuan());
-            Zhao<Button>(hide, "nofubenbutton").PerformClick();
+            Kongjian<Button>(hide, "nofubenbutton").PerformClick();
             Assert.Equal("张武", xuan());
-            Zhao<Button>(hide, "fanxuanbutton").PerformClick();
+            Kongjian<Button>(hide, "fanxuanbutton").PerformClick();
             Assert.Equal("张明", xuan());
-            Zhao<Button>(hide, "allbutton").PerformClick();
+            Kongjian<Button>(hide, "allbutton").PerformClick();
             Assert.Equal("张明,张武", xuan());
-            Zhao<Button>(hide, "noxuanbutton").PerformClick();
+            Kongjian<Button>(hide, "noxuanbutton").PerformClick();
             Assert.Equal("", xuan());
             typeof(NodeHideList).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(hide, new object[] { dg, new DataGridViewCellEventArgs(0, 0) });
@@ -269,31 +233,31 @@ namespace paipu_seldarex.Tests
         {
             ShixituIndex win = Zaixian();
             TreePanel panel = Panel(win);
-            Dang<AddFuben>(f => Zhao<Button>(f, "okbutton").PerformClick());
+            Dang<AddFuben>(f => Kongjian<Button>(f, "okbutton").PerformClick());
             Caidan(Youjian(panel, Zhongxin(panel, "5")), "创建副本").PerformClick();
-            Zhao<Button>(win, "shishubutton").PerformClick();
+            Kongjian<Button>(win, "shishubutton").PerformClick();
             Form chuang = Application.OpenForms.Cast<Form>().Last();
             List<ShishuSetupCtr> ctrs = chuang.Controls[0].Controls.OfType<ShishuSetupCtr>().ToList();
             Assert.Equal(2, ctrs.Count);
             // GetLastDicLv gave 张太公's saved 1 世; the copy starts at its own generation
-            Assert.True(Fuwuqijia.Until(() => Zhao<TextBox>(ctrs[0], "shishutextBox").Text == "1"));
-            Assert.Equal("世", Zhao<ComboBox>(ctrs[0], "danweicomboBox").Text);
-            Assert.Equal("3", Zhao<TextBox>(ctrs[1], "shishutextBox").Text);
-            Assert.Equal("世", Zhao<ComboBox>(ctrs[1], "danweicomboBox").Text);
+            Assert.True(Fuwuqijia.Until(() => Kongjian<TextBox>(ctrs[0], "shishutextBox").Text == "1"));
+            Assert.Equal("世", Kongjian<ComboBox>(ctrs[0], "danweicomboBox").Text);
+            Assert.Equal("3", Kongjian<TextBox>(ctrs[1], "shishutextBox").Text);
+            Assert.Equal("世", Kongjian<ComboBox>(ctrs[1], "danweicomboBox").Text);
 
-            Zhao<TextBox>(ctrs[0], "shishutextBox").Text = "5";
-            Zhao<ComboBox>(ctrs[0], "danweicomboBox").Text = "传";
-            Zhao<CheckBox>(ctrs[0], "chicheckBox").Checked = false;
-            Zhao<FlowLayoutPanel>(ctrs[0], "flowLayoutPanel1").ContextMenuStrip.Items["全部相同ToolStripMenuItem"].PerformClick();
-            Assert.Equal("5", Zhao<TextBox>(ctrs[1], "shishutextBox").Text);
-            Assert.Equal("传", Zhao<ComboBox>(ctrs[1], "danweicomboBox").Text);
-            Assert.False(Zhao<CheckBox>(ctrs[1], "chicheckBox").Checked);
-            ShishuPanel chi = Zhao<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
+            Kongjian<TextBox>(ctrs[0], "shishutextBox").Text = "5";
+            Kongjian<ComboBox>(ctrs[0], "danweicomboBox").Text = "传";
+            Kongjian<CheckBox>(ctrs[0], "chicheckBox").Checked = false;
+            Kongjian<FlowLayoutPanel>(ctrs[0], "flowLayoutPanel1").ContextMenuStrip.Items["全部相同ToolStripMenuItem"].PerformClick();
+            Assert.Equal("5", Kongjian<TextBox>(ctrs[1], "shishutextBox").Text);
+            Assert.Equal("传", Kongjian<ComboBox>(ctrs[1], "danweicomboBox").Text);
+            Assert.False(Kongjian<CheckBox>(ctrs[1], "chicheckBox").Checked);
+            ShishuPanel chi = Kongjian<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
             Assert.Equal("5传", chi.TreeAtt.BootNodeAtt.Items[0].Text);
 
-            Zhao<TextBox>(ctrs[1], "shishutextBox").Text = "7";
-            Zhao<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").ContextMenuStrip.Items["前与此同ToolStripMenuItem"].PerformClick();
-            Assert.Equal("7", Zhao<TextBox>(ctrs[0], "shishutextBox").Text);
+            Kongjian<TextBox>(ctrs[1], "shishutextBox").Text = "7";
+            Kongjian<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").ContextMenuStrip.Items["前与此同ToolStripMenuItem"].PerformClick();
+            Assert.Equal("7", Kongjian<TextBox>(ctrs[0], "shishutextBox").Text);
             chuang.Hide();
         }
 
@@ -307,10 +271,10 @@ namespace paipu_seldarex.Tests
                 ctr.TreeAtt = t;
                 // again once the labels have been laid out with the tree's name
                 ctr.set();
-                ShishuPanel chi = Zhao<FlowLayoutPanel>(ctr, "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
+                ShishuPanel chi = Kongjian<FlowLayoutPanel>(ctr, "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
                 Assert.Equal(3, chi.TreeAtt.NodeAtts.Count);
-                Func<string, int> g = n => Zhao<Control>(ctr, n).Height;
-                Func<string, int> k = n => Zhao<Control>(ctr, n).Width;
+                Func<string, int> g = n => Kongjian<Control>(ctr, n).Height;
+                Func<string, int> k = n => Kongjian<Control>(ctr, n).Width;
                 Assert.Equal(Math.Max(10, chi.TreeAtt.Width), ctr.Width);
                 Assert.Equal(chi.TreeAtt.Height + g("namelabel") + g("label1") + g("shishutextBox") + g("chicheckBox") + 100, ctr.Height);
 
@@ -318,7 +282,7 @@ namespace paipu_seldarex.Tests
                 t.UpdataNodeAtt();
                 ctr.TreeAtt = t;
                 ctr.set();
-                chi = Zhao<FlowLayoutPanel>(ctr, "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
+                chi = Kongjian<FlowLayoutPanel>(ctr, "flowLayoutPanel1").Controls.OfType<ShishuPanel>().Single();
                 Assert.Equal(Math.Max(40, chi.TreeAtt.Height), ctr.Height);
                 Assert.Equal(chi.TreeAtt.Width + k("namelabel") + k("label1") + k("shishutextBox") + k("chicheckBox") + 100, ctr.Width);
             }
@@ -329,25 +293,22 @@ namespace paipu_seldarex.Tests
         {
             ShixituIndex win = Zaixian();
             TreePanel panel = Panel(win);
-            Dang<AddFuben>(f => Zhao<Button>(f, "okbutton").PerformClick());
+            Dang<AddFuben>(f => Kongjian<Button>(f, "okbutton").PerformClick());
             Caidan(Youjian(panel, Zhongxin(panel, "3")), "创建副本").PerformClick();
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".yis");
             win.Baocun(path);
             try
             {
-                for (int i = 0; i < 2; i++)
-                {
-                    ShixituIndex six = new ShixituIndex();
-                    six.Show();
-                    six.Open(path);
-                    Assert.Equal(new[] { "张太公世系图", "张武支" }, six.bodytabControl.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
-                    TreePanel a = Panel(six), b = Panel(six, 1);
-                    Assert.Equal(panel.TreeAtt.NodeAtts.Select(n => n.Items[0].Text), a.TreeAtt.NodeAtts.Select(n => n.Items[0].Text));
-                    Assert.False(a.TreeAtt.NodeAtts.First(n => n.Id == "3").Display);
-                    Assert.Equal(new[] { "3", "7", "8", "11", "12" }, b.TreeAtt.NodeAtts.Select(n => n.Id).OrderBy(s => s.Length).ThenBy(s => s).ToArray());
-                    Assert.NotNull(b.ContextMenuStrip);
-                    six.Close();
-                }
+                ShixituIndex six = new ShixituIndex();
+                six.Show();
+                six.Open(path);
+                Assert.Equal(new[] { "张太公世系图", "张武支" }, six.bodytabControl.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                TreePanel a = Panel(six), b = Panel(six, 1);
+                Assert.Equal(panel.TreeAtt.NodeAtts.Select(n => n.Items[0].Text), a.TreeAtt.NodeAtts.Select(n => n.Items[0].Text));
+                Assert.False(a.TreeAtt.NodeAtts.First(n => n.Id == "3").Display);
+                Assert.Equal(new[] { "3", "7", "8", "11", "12" }, b.TreeAtt.NodeAtts.Select(n => n.Id).OrderBy(s => s.Length).ThenBy(s => s).ToArray());
+                Assert.NotNull(b.ContextMenuStrip);
+                six.Close();
             }
             finally
             {

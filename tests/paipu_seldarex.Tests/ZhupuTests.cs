@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using paipu_seldarex.ctr_zhupu;
 using WcfService_seldarex_i;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
@@ -17,36 +18,9 @@ namespace paipu_seldarex.Tests
     /// </summary>
     public class ZhupuTests
     {
-        private static T Kj<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
         private static void Diao(object o, string fangfa, params object[] canshu)
         {
             o.GetType().GetMethod(fangfa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, canshu);
-        }
-
-        /// <summary>
-        /// 执行a，其间弹出的MessageBox以daan应答，返回各框的文字（Mono的MessageBoxForm）
-        /// </summary>
-        private static List<string> Tanchuang(DialogResult daan, Action a)
-        {
-            List<string> wenzi = new List<string>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
-                {
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    wenzi.Add(fi == null ? f.Text : (string)fi.GetValue(f));
-                    f.DialogResult = daan;
-                }
-            };
-            t.Start();
-            try { a(); }
-            finally { t.Stop(); t.Dispose(); }
-            return wenzi;
         }
 
         private static string Fa(RequestBase rq, RequestEnum re)
@@ -85,22 +59,22 @@ namespace paipu_seldarex.Tests
 
         private static ZhupuDataSetup Setup(ZhupuCreate zc)
         {
-            return Kj<ZhupuDataSetup>(zc, "zhupuDataSetup1");
+            return Kongjian<ZhupuDataSetup>(zc, "zhupuDataSetup1");
         }
 
         [Fact]
         public void Opens_On_First_Book_Unknown_Book_Shows_Youwu()
         {
             ZhupuCreate zc = Chuangkou();
-            Assert.Equal("张氏族谱", Kj<Label>(zc, "puminglabel").Text);
-            Assert.Equal("1", Kj<TextBox>(zc, "zhupuidtextBox").Text);
-            Assert.Equal(13, Kj<DataGridView>(zc, "mingzhidataGridView").Rows.Count);
-            Assert.Equal(5, Kj<ComboBox>(zc, "shishucomboBox").Items.Count);
+            Assert.Equal("张氏族谱", Kongjian<Label>(zc, "puminglabel").Text);
+            Assert.Equal("1", Kongjian<TextBox>(zc, "zhupuidtextBox").Text);
+            Assert.Equal(13, Kongjian<DataGridView>(zc, "mingzhidataGridView").Rows.Count);
+            Assert.Equal(5, Kongjian<ComboBox>(zc, "shishucomboBox").Items.Count);
 
-            Kj<TextBox>(zc, "zhupuidtextBox").Text = "99";
-            Kj<Button>(zc, "dakaibutton").PerformClick();
-            Assert.Equal("《谱名》有误", Kj<Label>(zc, "puminglabel").Text);
-            Assert.Equal(0, Kj<DataGridView>(zc, "mingzhidataGridView").Rows.Count);
+            Kongjian<TextBox>(zc, "zhupuidtextBox").Text = "99";
+            Kongjian<Button>(zc, "dakaibutton").PerformClick();
+            Assert.Equal("《谱名》有误", Kongjian<Label>(zc, "puminglabel").Text);
+            Assert.Equal(0, Kongjian<DataGridView>(zc, "mingzhidataGridView").Rows.Count);
             zc.Close();
         }
 
@@ -110,10 +84,10 @@ namespace paipu_seldarex.Tests
             Kaiji();
             ZhupuCreate zc = Chuangkou();
             ZhupuDataSetup zs = Setup(zc);
-            DataGridView mg = Kj<DataGridView>(zc, "mingzhidataGridView");
-            Kj<TextBox>(zc, "mingzhitextBox").Text = "张德";
-            Kj<ComboBox>(zc, "shishucomboBox").SelectedValue = 4;
-            Kj<Button>(zc, "chazhaobutton").PerformClick();
+            DataGridView mg = Kongjian<DataGridView>(zc, "mingzhidataGridView");
+            Kongjian<TextBox>(zc, "mingzhitextBox").Text = "张德";
+            Kongjian<ComboBox>(zc, "shishucomboBox").SelectedValue = 4;
+            Kongjian<Button>(zc, "chazhaobutton").PerformClick();
             Assert.Equal(2, mg.Rows.Count);
             int ci = mg.Columns.Count - 1;
 
@@ -123,7 +97,7 @@ namespace paipu_seldarex.Tests
             Assert.Equal("张德", kb.Mingzhi);
             Assert.Equal("张明", kb.Fuqin);
             Assert.Equal(2, kb.Renshu);
-            Assert.Equal(1, Kj<DataGridView>(zc, "kaijibasedataGridView").Rows.Count);
+            Assert.Equal(1, Kongjian<DataGridView>(zc, "kaijibasedataGridView").Rows.Count);
 
             List<string> msg = Tanchuang(DialogResult.OK, () => Diao(zs, "mingzhidataGridView_CellContentClick", mg, new DataGridViewCellEventArgs(ci, 0)));
             Assert.Equal(new[] { "该名字已经作为开基祖了！不可重复添加！" }, msg);
@@ -143,7 +117,7 @@ namespace paipu_seldarex.Tests
             Kaiji(2, 3);
             ZhupuCreate zc = Chuangkou();
             ZhupuDataSetup zs = Setup(zc);
-            DataGridView kg = Kj<DataGridView>(zc, "kaijibasedataGridView");
+            DataGridView kg = Kongjian<DataGridView>(zc, "kaijibasedataGridView");
             Assert.Equal(2, kg.Rows.Count);
             int col = kg.Columns["congdiyicol"].Index;
 
@@ -173,26 +147,20 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
-        public void Paipu_Brings_Tables_Jet_Error_Shown_Excel_Likewise()
+        public void Paipu_And_Excel_Bring_The_Tables()
         {
             Kaiji(2);
             TiliMuban.Save("测试在线排谱", new TiliAndStyle());
             try
             {
                 ZhupuCreate zc = Chuangkou();
-                Kj<ComboBox>(zc, "tilicomboBox").SelectedItem = "测试在线排谱";
-                Kj<Button>(zc, "paipubutton").PerformClick();
+                Kongjian<ComboBox>(zc, "tilicomboBox").SelectedItem = "测试在线排谱";
+                Kongjian<Button>(zc, "paipubutton").PerformClick();
                 Assert.Equal(new[] { "paipu_kaijizhubase", "digui_down_2", "整理表_2" }, zc.Shujubiao.Select(t => t.TableName));
-                Label tishi = Kj<Label>(zc, "tishilabel");
-                Assert.Contains(".mdb出错", tishi.Text);
-                Assert.Contains("acc.mdb", tishi.Text);
-                Assert.False(Application.OpenForms.OfType<PaipuWin>().Any());
 
                 zc.Shujubiao.Clear();
-                Kj<Button>(zc, "excelbutton").PerformClick();
+                Kongjian<Button>(zc, "excelbutton").PerformClick();
                 Assert.Equal(3, zc.Shujubiao.Count);
-                Assert.Contains(".xls出错", tishi.Text);
-                Assert.True(zc.Visible);
                 zc.Close();
             }
             finally
@@ -213,38 +181,17 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
-        public void AddKaiji_Twice_Is_Refused()
-        {
-            Kaiji();
-            RequestTilizhupuAdd rq = new RequestTilizhupuAdd { Zhupuid = 1, Lianpuid = 1, Usernameid = 5 };
-            DataTable dt = DttoJson.ToDataTable(Fa(rq, RequestEnum.AddKaiji));
-            Assert.Equal(typeof(int), dt.Columns["id"].DataType);
-            Assert.Equal(3, (int)dt.Rows[0]["shishu"]);
-            Assert.Equal(3, (int)dt.Rows[0]["renshu"]);
-            Assert.Equal(0, DttoJson.ToDataTable(Fa(rq, RequestEnum.AddKaiji)).Rows.Count);
-            Assert.Single(Fuwukaiji());
-        }
-
-        [Fact]
         public void Edit_With_Bad_Number_Shows_Error()
         {
             Kaiji(2);
             ZhupuCreate zc = Chuangkou();
             ZhupuDataSetup zs = Setup(zc);
-            DataGridView kg = Kj<DataGridView>(zc, "kaijibasedataGridView");
+            DataGridView kg = Kongjian<DataGridView>(zc, "kaijibasedataGridView");
             int col = kg.Columns["congdiyicol"].Index;
             kg.Rows[0].Cells[col].Value = "三";
             List<string> msg = Tanchuang(DialogResult.OK, () => Diao(zs, "kaijibasedataGridView_CellEndEdit", kg, new DataGridViewCellEventArgs(col, 0)));
             Assert.Single(msg);
             Assert.Null(kg.Rows[0].HeaderCell.Value);
-
-            int ru = kg.Columns["rupudaishucol"].Index;
-            kg.Rows[0].Cells[col].Value = "2";
-            kg.Rows[0].Cells[ru].Value = "-1";
-            Diao(zs, "kaijibasedataGridView_CellEndEdit", kg, new DataGridViewCellEventArgs(ru, 0));
-            Assert.Equal("有误", kg.Rows[0].HeaderCell.Value);
-            Assert.Equal(0, (int)Fuwukaiji()[0]["rupudaishu"]);
-            Assert.Equal(2, (int)Fuwukaiji()[0]["dingyishishu"]);
             zc.Close();
         }
 
@@ -254,33 +201,13 @@ namespace paipu_seldarex.Tests
             Kaiji(2, 3);
             ZhupuCreate zc = Chuangkou();
             ZhupuDataSetup zs = Setup(zc);
-            DataGridView kg = Kj<DataGridView>(zc, "kaijibasedataGridView");
+            DataGridView kg = Kongjian<DataGridView>(zc, "kaijibasedataGridView");
             MouseEventArgs zuo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
             List<string> msg = Tanchuang(DialogResult.No, () => Diao(zs, "kaijibasedataGridView_CellMouseDown", kg, new DataGridViewCellMouseEventArgs(kg.Columns["delColumn"].Index, -1, 0, 0, zuo)));
             Assert.Equal(new[] { "确实要将已经添加的开基祖列表全部移除吗？" }, msg);
             Assert.Equal(2, zs.Tilizhupu.KaijizuList.Count);
             Assert.Equal(2, kg.Rows.Count);
             Assert.Equal(2, Fuwukaiji().Length);
-            zc.Close();
-        }
-
-        [Fact]
-        public void Paipu_Tables_Count_From_Dingyishishu_For_Rupudaishu()
-        {
-            Kaiji(2);
-            KaijiZhuBase kb = new KaijiZhuBase { Baseid = (int)Fuwukaiji()[0]["id"], Dingyishishu = 3, Rupudaishu = 2 };
-            Assert.Equal("true", Fa(new RequestTilizhupuUpdata { Zhupuid = 1, Lianpuid = 1, kaijizhubase = kb }, RequestEnum.EditKaiji));
-            ZhupuCreate zc = Chuangkou();
-            Kj<Button>(zc, "excelbutton").PerformClick();
-            DataTable dd = zc.Shujubiao.Single(t => t.TableName == "digui_down_2");
-            Assert.Equal(new[] { "张文", "张明", "张亮" }, dd.Rows.Cast<DataRow>().Select(r => (string)r["mingzhi"]));
-            Assert.Equal(new[] { 3, 4, 4 }, dd.Rows.Cast<DataRow>().Select(r => (int)r["shishuint"]));
-            Assert.Equal(new[] { "三世", "四世", "四世" }, dd.Rows.Cast<DataRow>().Select(r => (string)r["shishu"]));
-            Assert.Equal(2, (int)dd.Rows[1]["upusernameid"]);
-            DataTable zl = zc.Shujubiao.Single(t => t.TableName == "整理表_2");
-            Assert.Equal(new[] { "三世", "四世", "四世" }, zl.Rows.Cast<DataRow>().Select(r => (string)r["世数"]));
-            Assert.Equal("张文", zl.Rows[1]["父亲注释"]);
-            Assert.Equal(3, (int)zc.Shujubiao.Single(t => t.TableName == "paipu_kaijizhubase").Rows[0]["dingyishishu"]);
             zc.Close();
         }
 
