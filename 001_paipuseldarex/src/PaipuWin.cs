@@ -95,7 +95,7 @@ namespace paipu_seldarex
         }
 
         /// <summary>
-        /// 整理数据包，每个开基祖合并出一个Word文件，返回文件路径
+        /// 整理数据包，每个开基祖合并出一个Word文件（欧式、苏式每个拆分一个），返回文件路径
         /// </summary>
         private List<string> Paipu(string tiliname)
         {
@@ -139,29 +139,43 @@ namespace paipu_seldarex
             int id = 0;
             foreach (KaijiZhuBase kb in cli.Tilizhupu.KaijizuList)
             {
-                PaipuJieguo pj = new PaipuJieguo();
-                pj.Id = ++id;
-                pj.Kb = kb;
-                List<WordOushihebing> hb = null;
-                string sql;
+                DataTable cfdt = null;
+                List<WordOushihebing> chushi = null;
                 if (oushi)
                 {
-                    sql = "select * from [欧式表_" + kb.Usernameid + "] order by id";
                     AccessDb acc = new AccessDb(Accpath);
                     DataTable hbdt = acc.SelectToDataTable("select row_id,col,brothers,ernvs from [欧式合并_" + kb.Usernameid + "] order by col,row_id");
-                    DataTable cfdt = acc.SelectToDataTable("select * from [欧式拆分_" + kb.Usernameid + "] order by id");
+                    cfdt = acc.SelectToDataTable("select * from [欧式拆分_" + kb.Usernameid + "] order by id");
                     acc.Close();
-                    hb = WordOushihebing.GetHebing(cli.XinxiRows, cli.XinxiCols, cli.MingzhiPoint, Chushihebing(hbdt));
-                    pj.Biaotou = cfdt.AsEnumerable().Where(r => Convert.ToBoolean(r["isbiaotou"])).Select(r => r["biaotou"].ToString()).FirstOrDefault() ?? string.Empty;
+                    chushi = Chushihebing(hbdt);
                 }
-                else
+                for (int f = 0; f < (oushi ? cfdt.Rows.Count : 1); f++)
                 {
-                    sql = "select * from [整理表_" + kb.Usernameid + "] order by id";
-                }
-                word.StarMailMerge(sql, pj, hb);
-                if (pj.Paiok)
-                {
-                    wordlist.Add(pj.Wordpath);
+                    PaipuJieguo pj = new PaipuJieguo();
+                    pj.Id = ++id;
+                    pj.Kb = kb;
+                    List<WordOushihebing> hb = null;
+                    string sql;
+                    if (oushi)
+                    {
+                        //每个拆分单独合并：startid到endid的记录，在整本表格里占shang之后到xia的行
+                        DataRow cf = cfdt.Rows[f];
+                        int startid = Convert.ToInt32(cf["startid"]), endid = Convert.ToInt32(cf["endid"]);
+                        int shang = (startid - 1) * cli.XinxiRows, xia = endid * cli.XinxiRows;
+                        sql = "select * from [欧式表_" + kb.Usernameid + "] where id>=" + startid + " and id<=" + endid + " order by id";
+                        hb = WordOushihebing.GetHebing(cli.XinxiRows, cli.XinxiCols, cli.MingzhiPoint, chushi).Where(w => w.Stratrow <= xia && w.Endrow > shang).ToList();
+                        hb.ForEach(w => { w.Stratrow = Math.Max(w.Stratrow, shang + 1) - shang; w.Endrow = Math.Min(w.Endrow, xia) - shang; });
+                        pj.Biaotou = Convert.ToBoolean(cf["isbiaotou"]) ? cf["biaotou"].ToString() : string.Empty;
+                    }
+                    else
+                    {
+                        sql = "select * from [整理表_" + kb.Usernameid + "] order by id";
+                    }
+                    word.StarMailMerge(sql, pj, hb);
+                    if (pj.Paiok)
+                    {
+                        wordlist.Add(pj.Wordpath);
+                    }
                 }
             }
             return wordlist;

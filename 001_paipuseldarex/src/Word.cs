@@ -218,6 +218,7 @@ namespace paipu_seldarex {
                 }
             }
         }
+        private static long shijianchuo;//上次保存用的时间戳
         /// <summary>
         /// Saves into a folder beside the Access file: for C:\d\f.mdb the folder is C:\d\word_f,
         /// created when absent, and the file is named by a timestamp.
@@ -229,7 +230,8 @@ namespace paipu_seldarex {
             if (!System.IO.Directory.Exists(wordpath)) {
                 System.IO.Directory.CreateDirectory(wordpath);
             }           ///为了避免生成无序的文件名，采用时间戳的方式，在转C3时再进行时间排序
-            wordpath +=@"\"+ ShuijiShu.GetTimeStamp();
+            shijianchuo = Math.Max(long.Parse(ShuijiShu.GetTimeStamp()), shijianchuo + 1);//同一秒里保存的顺延一秒，文件不重名
+            wordpath +=@"\"+ shijianchuo;
             object missing = System.Reflection.Missing.Value;
             _ActiveDocument.SaveAs(wordpath,
            WdSaveFormat.wdFormatDocument, false, "", true, "", false,
