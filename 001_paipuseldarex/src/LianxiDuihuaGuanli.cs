@@ -13,7 +13,7 @@ namespace paipu_seldarex
         private readonly Dictionary<string, LianxiDuihua> wins = new Dictionary<string, LianxiDuihua>();
 
         /// <summary>
-        /// 打开（或激活）与username的对话窗口
+        /// 打开（或激活）与username的对话窗口，显示其未读消息
         /// </summary>
         public LianxiDuihua OpenWin(string username)
         {
@@ -26,6 +26,8 @@ namespace paipu_seldarex
             }
             win.Show();
             win.Activate();
+            List<LianxiBase> weidu;
+            if (Utility.RecLianxibase.recLianxibase.DicWeiduLianxiBase.TryGetValue(username, out weidu)) win.LianxiBaseList = weidu;
             return win;
         }
 

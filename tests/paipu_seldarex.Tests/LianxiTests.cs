@@ -69,6 +69,9 @@ namespace paipu_seldarex.Tests
             indexParent ip = Zhuchuangkou();
             LiCli licli = new LiCli();
             DuplexChannelFactory<Iser> fac = new DuplexChannelFactory<Iser>(new InstanceContext(licli), "conser");
+            int tongzhi = 0;
+            RecLianxibase.recLianxi jishu = d => tongzhi++;
+            RecLianxibase.recLianxibase.OnrecLianxi += jishu;
             try
             {
                 Iser li = fac.CreateChannel();
@@ -88,20 +91,40 @@ namespace paipu_seldarex.Tests
 
                 ToolStripMenuItem zaixian = Caidan(ip, "在线服务");
                 System.Drawing.Color yuanse = zaixian.BackColor;
-                RequestSendLianxi req = new RequestSendLianxi { Requestenum = RequestEnum.SendLianxi, Username = "li", Sessionid = liud.Sessionid };
-                req.LianxiBase.Add(new LianxiBase { ToUserName = "zhang", Content = "好的，请讲" });
-                li.GetSerJson(Obj2Byt.ObjectToBytes(req));
-                Assert.True(Fuwuqijia.Until(() => RecLianxibase.recLianxibase.DicWeiduLianxiBase.ContainsKey("li")));
-                Assert.True(Fuwuqijia.Until(() => zaixian.BackColor == System.Drawing.Color.Red || zaixian.BackColor == System.Drawing.Color.Green));
-
+                Action<string[]> lifa = neirong =>
+                {
+                    RequestSendLianxi req = new RequestSendLianxi { Requestenum = RequestEnum.SendLianxi, Username = "li", Sessionid = liud.Sessionid };
+                    foreach (string n in neirong) req.LianxiBase.Add(new LianxiBase { ToUserName = "zhang", Content = n });
+                    li.GetSerJson(Obj2Byt.ObjectToBytes(req));
+                    Assert.True(Fuwuqijia.Until(() => RecLianxibase.recLianxibase.DicWeiduLianxiBase.ContainsKey("li") && RecLianxibase.recLianxibase.DicWeiduLianxiBase["li"].Count == neirong.Length));
+                    Assert.True(Fuwuqijia.Until(() => zaixian.BackColor == System.Drawing.Color.Red || zaixian.BackColor == System.Drawing.Color.Green));
+                };
+                Action yidu = () =>
+                {
+                    Assert.True(Fuwuqijia.Until(() => RecLianxibase.recLianxibase.DicWeiduLianxiBase.Count == 0, 5));
+                    Assert.True(Fuwuqijia.Until(() => zaixian.BackColor == yuanse, 5));
+                    System.Threading.Thread.Sleep(1200);
+                    Assert.Equal(yuanse, zaixian.BackColor);
+                };
+                lifa(new[] { "好的，请讲", "在吗" });
+                Assert.Equal(1, tongzhi);
                 zaixian.PerformClick();
                 win = Application.OpenForms.OfType<LianxiDuihua>().Single(w => w.Username == "li");
-                Assert.Contains(win.LianxiBaseList, m => m.Content == "好的，请讲");
-                Assert.True(Fuwuqijia.Until(() => RecLianxibase.recLianxibase.DicWeiduLianxiBase.Count == 0));
-                Assert.True(Fuwuqijia.Until(() => zaixian.BackColor == yuanse, 5));
+                Assert.Contains(win.LianxiBaseList, m => m.Content == "在吗");
+                yidu();
+
+                // 从联系人列表打开对话也记为已读，之后的消息再次闪烁
+                win.Close();
+                lifa(new[] { "还有一事" });
+                Assert.Equal(2, tongzhi);
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lv, new object[] { EventArgs.Empty });
+                win = Application.OpenForms.OfType<LianxiDuihua>().Single(w => w.Username == "li");
+                Assert.Contains(win.LianxiBaseList, m => m.Content == "还有一事");
+                yidu();
             }
             finally
             {
+                RecLianxibase.recLianxibase.OnrecLianxi -= jishu;
                 fac.Abort();
                 Guanbi(ip);
             }

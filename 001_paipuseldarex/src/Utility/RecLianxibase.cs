@@ -12,7 +12,7 @@ namespace paipu_seldarex.Utility
         public delegate void recLianxi(Dictionary<string, List<LianxiBase>> DicWeiduLianxiBase);
         public delegate void yueDuWanbi();
         /// <summary>
-        /// 有新的未读消息
+        /// 有了未读消息（此前没有未读）
         /// </summary>
         public event recLianxi OnrecLianxi;
         /// <summary>
@@ -28,8 +28,10 @@ namespace paipu_seldarex.Utility
         public void Jieshou(LianxiBase lb)
         {
             if (LianxiDuihuaGuanli.DduihuaGuanli.Xianshi(lb)) return;
+            bool xin;
             lock (dicWeiduLianxiBase)
             {
+                xin = dicWeiduLianxiBase.Count == 0;
                 List<LianxiBase> list;
                 if (!dicWeiduLianxiBase.TryGetValue(lb.FromUserName, out list))
                 {
@@ -38,7 +40,7 @@ namespace paipu_seldarex.Utility
                 }
                 list.Add(lb);
             }
-            if (OnrecLianxi != null) OnrecLianxi(dicWeiduLianxiBase);
+            if (xin && OnrecLianxi != null) OnrecLianxi(dicWeiduLianxiBase);
         }
 
         /// <summary>
