@@ -38,6 +38,8 @@ namespace paipu_seldarex
             this.jinduprogressBar = new System.Windows.Forms.ProgressBar();
             this.tishilabel = new System.Windows.Forms.Label();
             this.yemapictureBox = new System.Windows.Forms.PictureBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.zhupucomboBox = new System.Windows.Forms.ComboBox();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.pdfsnumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.fengmiannumericUpDown)).BeginInit();
@@ -247,11 +249,29 @@ namespace paipu_seldarex
             this.yemapictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.yemapictureBox.TabStop = false;
             // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(470, 93);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(42, 12);
+            this.label9.Text = "族谱：";
+            // 
+            // zhupucomboBox
+            // 
+            this.zhupucomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.zhupucomboBox.Location = new System.Drawing.Point(515, 90);
+            this.zhupucomboBox.Name = "zhupucomboBox";
+            this.zhupucomboBox.Size = new System.Drawing.Size(105, 20);
+            this.zhupucomboBox.TabIndex = 12;
+            // 
             // UpfileForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(640, 480);
+            this.Controls.Add(this.zhupucomboBox);
+            this.Controls.Add(this.label9);
             this.Controls.Add(this.yemapictureBox);
             this.Controls.Add(this.tishilabel);
             this.Controls.Add(this.jinduprogressBar);
@@ -277,6 +297,7 @@ namespace paipu_seldarex
             this.Controls.Add(this.label1);
             this.Name = "UpfileForm";
             this.Text = "开通网谱";
+            this.Load += new System.EventHandler(this.UpfileForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pdfsnumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fengmiannumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chushihuanumericUpDown)).EndInit();
@@ -311,6 +332,8 @@ namespace paipu_seldarex
         private System.Windows.Forms.ProgressBar jinduprogressBar;
         private System.Windows.Forms.Label tishilabel;
         private System.Windows.Forms.PictureBox yemapictureBox;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.ComboBox zhupucomboBox;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
     }
 }

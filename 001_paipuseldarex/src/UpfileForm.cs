@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -25,6 +26,29 @@ namespace paipu_seldarex
         public UpfileForm()
         {
             InitializeComponent();
+        }
+
+        private void UpfileForm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                RequestBase request = new RequestBase();
+                request.Requestenum = RequestEnum.GetZhupulist;
+                request.Sessionid = ConSer.conser.userdata.Sessionid;
+                request.Username = ConSer.conser.userdata.username;
+                DataTable dt = DttoJson.ToDataTable(ConSer.conser.ReturnGetSerJson(request));
+                if (dt.Rows.Count == 0)
+                {
+                    return;
+                }
+                zhupucomboBox.DisplayMember = "puming";
+                zhupucomboBox.ValueMember = "zhupuid";
+                zhupucomboBox.DataSource = dt;
+            }
+            catch (Exception error)
+            {
+                tishilabel.Text = error.Message;
+            }
         }
 
         private void xuanzebutton_Click(object sender, EventArgs e)
@@ -81,11 +105,16 @@ namespace paipu_seldarex
                     return "页码超出PDF的页数（共" + zong + "页）！";
                 }
             }
+            if (zhupucomboBox.SelectedValue == null)
+            {
+                return "请选择族谱！";
+            }
             Pdfguanli = new RequestPdfGuanli
             {
                 Requestenum = RequestEnum.UpPdf,
                 Sessionid = ConSer.conser.userdata.Sessionid,
                 Username = ConSer.conser.userdata.username,
+                Zhupuid = Convert.ToInt32(zhupucomboBox.SelectedValue),
                 Juanming = juanmingtextBox.Text.Trim(),
                 Shupai = shupaicheckBox.Checked,
                 Pdfs = (int)pdfsnumericUpDown.Value,

@@ -116,6 +116,8 @@ namespace paipu_seldarex.Tests
             Kj<TextBox>(uf, "pdftextBox").Text = Pdf;
             Kj<TextBox>(uf, "juanmingtextBox").Text = "卷一";
             Kj<NumericUpDown>(uf, "zhengwennumericUpDown").Value = 2;
+            ComboBox pu = Kj<ComboBox>(uf, "zhupucomboBox");
+            pu.SelectedIndex = pu.FindStringExact("张氏族谱");
             Button kaishi = Kj<Button>(uf, "kaishibutton");
             Label tishi = Kj<Label>(uf, "tishilabel");
             kaishi.PerformClick();
@@ -132,6 +134,7 @@ namespace paipu_seldarex.Tests
             using (Bitmap b = new Bitmap(Path.Combine(mulu, "2.jpg")))
                 Assert.Equal(new Size(600, 450), b.Size);
             Assert.Contains("卷一", File.ReadAllText(Path.Combine(mulu, "xinxi.json")));
+            Assert.Contains("\"Zhupuid\":1,", File.ReadAllText(Path.Combine(mulu, "xinxi.json")));
             Assert.Empty(Directory.GetFiles(mulu, "*.part"));
             uf.Close();
         }
