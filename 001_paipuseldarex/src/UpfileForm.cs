@@ -105,10 +105,6 @@ namespace paipu_seldarex
                     return "页码超出PDF的页数（共" + zong + "页）！";
                 }
             }
-            if (zhupucomboBox.SelectedValue == null)
-            {
-                return "请选择族谱！";
-            }
             Pdfguanli = new RequestPdfGuanli
             {
                 Requestenum = RequestEnum.UpPdf,
