@@ -112,6 +112,8 @@ namespace paipu_seldarex.Tests
             Kongjian<TextBox>(uf, "pdftextBox").Text = Pdf;
             Kongjian<TextBox>(uf, "juanmingtextBox").Text = "卷一";
             Kongjian<NumericUpDown>(uf, "zhengwennumericUpDown").Value = 2;
+            ComboBox pu = Kongjian<ComboBox>(uf, "zhupucomboBox");
+            pu.SelectedIndex = pu.FindStringExact("张氏族谱");
             Button kaishi = Kongjian<Button>(uf, "kaishibutton");
             Label tishi = Kongjian<Label>(uf, "tishilabel");
             kaishi.PerformClick();
@@ -128,6 +130,7 @@ namespace paipu_seldarex.Tests
             using (Bitmap b = new Bitmap(Path.Combine(mulu, "2.jpg")))
                 Assert.Equal(new Size(600, 450), b.Size);
             Assert.Contains("卷一", File.ReadAllText(Path.Combine(mulu, "xinxi.json")));
+            Assert.Contains("\"Zhupuid\":1,", File.ReadAllText(Path.Combine(mulu, "xinxi.json")));
             Assert.Empty(Directory.GetFiles(mulu, "*.part"));
             uf.Close();
         }
