@@ -310,6 +310,7 @@ namespace paipu_seldarex
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            notifyIcon1.Dispose();
             Application.ExitThread();
             loginwin.Close();
             loginwin.Dispose();

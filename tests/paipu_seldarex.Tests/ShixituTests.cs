@@ -99,6 +99,26 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
+        public void Zaixian_With_A_Field_The_Data_Lacks_Shows_Error_And_Stays_Usable()
+        {
+            ShixituMuban mb = ShixituMuban.Get();
+            mb.ItemAtFields[0].FieldName = "xyz";
+            mb.Save();
+            try
+            {
+                ShixituIndex win = null;
+                List<string> msg = Tanchuang(DialogResult.OK, () => win = Zaixian());
+                Assert.StartsWith("生成世系图出错：", msg.Single());
+                Assert.Equal(0, win.bodytabControl.TabCount);
+                Assert.True(win.Enabled);
+            }
+            finally
+            {
+                File.Delete(ShixituMuban.Lujing);
+            }
+        }
+
+        [Fact]
         public void Menu_Is_Built_Only_For_Boxes_Under_The_Point()
         {
             TreePanel panel = Panel(Zaixian());

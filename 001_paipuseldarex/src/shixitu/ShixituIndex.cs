@@ -94,7 +94,16 @@ namespace paipu_seldarex.shixitu
                 return;
             }
             // 起始人算一代
-            TreeAtt treeAtt = ShixituBendiDaoru.ZuoShu(dt, "usernameid", "upid", "paixu", usernameid, leve + 1, ShixituMuban.Get());
+            TreeAtt treeAtt;
+            try
+            {
+                treeAtt = ShixituBendiDaoru.ZuoShu(dt, "usernameid", "upid", "paixu", usernameid, leve + 1, ShixituMuban.Get());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "生成世系图出错：" + ex.Message, "世系图", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DataRow dr = dt.Rows[0];
             treeAtt.Name = dr["mingzhi"] + "世系图";
 
