@@ -50,11 +50,12 @@ namespace paipu_seldarex.Tests
         }
 
         /// <summary>
-        /// 以ConSer登录测试用户
+        /// 以ConSer登录测试用户；先等ConSer连上（连上时它会用保存的用户重新登录）
         /// </summary>
         public static void Denglu(string username = "zhang")
         {
             Start();
+            Assert.True(Until(() => ConSer.conser.Inline));
             Assert.True(Until(() =>
             {
                 try
