@@ -32,11 +32,7 @@ namespace paipu_seldarex
         {
             try
             {
-                RequestBase request = new RequestBase();
-                request.Requestenum = RequestEnum.GetZhupulist;
-                request.Sessionid = ConSer.conser.userdata.Sessionid;
-                request.Username = ConSer.conser.userdata.username;
-                DataTable dt = DttoJson.ToDataTable(ConSer.conser.ReturnGetSerJson(request));
+                DataTable dt = ZhupuCreate.Zhupulist();
                 if (dt.Rows.Count == 0)
                 {
                     return;

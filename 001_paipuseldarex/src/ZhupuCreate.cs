@@ -29,11 +29,7 @@ namespace paipu_seldarex
             ReceiveSerFileChuli.Rsfile.OnPaipushuju += Rsfile_OnPaipushuju;
             try
             {
-                RequestBase request = new RequestBase();
-                request.Requestenum = RequestEnum.GetZhupulist;
-                request.Sessionid = ConSer.conser.userdata.Sessionid;
-                request.Username = ConSer.conser.userdata.username;
-                DataTable dt = DttoJson.ToDataTable(ConSer.conser.ReturnGetSerJson(request));
+                DataTable dt = Zhupulist();
                 if (dt.Rows.Count == 0)
                 {
                     return;
@@ -47,6 +43,18 @@ namespace paipu_seldarex
             {
                 tishilabel.Text = error.Message;
             }
+        }
+
+        /// <summary>
+        /// 登录用户的族谱列表（zhupuid、puming）
+        /// </summary>
+        internal static DataTable Zhupulist()
+        {
+            RequestBase request = new RequestBase();
+            request.Requestenum = RequestEnum.GetZhupulist;
+            request.Sessionid = ConSer.conser.userdata.Sessionid;
+            request.Username = ConSer.conser.userdata.username;
+            return DttoJson.ToDataTable(ConSer.conser.ReturnGetSerJson(request));
         }
 
         private void ZhupuCreate_FormClosed(object sender, FormClosedEventArgs e)
