@@ -17,12 +17,12 @@ namespace WcfService_seldarex_i
 
         public static DateTime GetTime(string timeStamp)
         {
-            DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            DateTime dtStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             // Seven appended zeros turn seconds into 100 ns ticks, e.g. "1" gives 10,000,000
-            // ticks. The epoch is taken in local time.
+            // ticks. The sum is turned to local time with the offset of its own date.
             long lTime = long.Parse(timeStamp + "0000000");
             TimeSpan toNow = new TimeSpan(lTime);
-            return dtStart.Add(toNow);
+            return dtStart.Add(toNow).ToLocalTime();
         }
     }
 }
