@@ -36,12 +36,14 @@ namespace WcfService_seldarex_i
         /// </summary>
         private string GetWebClient(string url)
         {
-            WebClient MyWebClient = new WebClient();
-            Stream myStream = MyWebClient.OpenRead(url);
-            StreamReader sr = new StreamReader(myStream, Encoding.GetEncoding("utf-8"));
-            string strResult = sr.ReadToEnd();
-            myStream.Close();
-            return strResult;
+            using (WebClient MyWebClient = new WebClient())
+            using (Stream myStream = MyWebClient.OpenRead(url))
+            {
+                StreamReader sr = new StreamReader(myStream, Encoding.GetEncoding("utf-8"));
+                string strResult = sr.ReadToEnd();
+                myStream.Close();
+                return strResult;
+            }
         }
         public string GetHtmlCode(string url)
         {
@@ -54,13 +56,14 @@ namespace WcfService_seldarex_i
             HttpWebResponse response = null;
             // The header is added by hand and AutomaticDecompression is not set, so a gzip reply
             // arrives compressed and is unpacked below.
-            request.Headers.Add("Accept-Encoding", "gzip, deflate"); //Accept-Encoding: gzip, deflate
+            request.Headers.Add("Accept-Encoding", "gzip"); //Accept-Encoding: gzip
             try
             {
                 response = (HttpWebResponse)request.GetResponse();
             }
             catch (Exception )
             {
+                throw;
             }
 
             if (response.ContentEncoding.ToLower() == "gzip")
