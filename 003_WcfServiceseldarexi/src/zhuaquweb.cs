@@ -112,13 +112,14 @@ namespace WcfService_seldarex_i
             // 3 bytes.
             webRequest.ContentLength = byteArray.Length;
             webRequest.ContentType = contentType;
-            // ContentLength and ContentType must be set before GetRequestStream, because the
-            // headers are sent once the stream opens.
-            webRequest.GetRequestStream().Write(byteArray, 0, byteArray.Length);
             // 90000 ms is 90 seconds.
             webRequest.Timeout = 90000;
             //设置头部不使用缓存
             webRequest.Headers.Set("Pragma", "no-cache");
+            // The headers must be set before GetRequestStream, because they are sent once the
+            // stream opens.
+            using (Stream reqStream = webRequest.GetRequestStream())
+                reqStream.Write(byteArray, 0, byteArray.Length);
             Stream resStream = ((HttpWebResponse)webRequest.GetResponse()).GetResponseStream();
             Encoding encode = Encoding.UTF8;
 
@@ -186,10 +187,11 @@ namespace WcfService_seldarex_i
                 webRequest.Method = "POST";
                 webRequest.ContentLength = byteArray.Length;
                 webRequest.ContentType = "text/xml";
-                webRequest.GetRequestStream().Write(byteArray, 0, byteArray.Length);
                 webRequest.Timeout = 90000;
                 //设置头部不使用缓存
                 webRequest.Headers.Set("Pragma", "no-cache");
+                using (Stream reqStream = webRequest.GetRequestStream())
+                    reqStream.Write(byteArray, 0, byteArray.Length);
                 Stream resStream = ((HttpWebResponse)webRequest.GetResponse()).GetResponseStream();
                 Encoding encode = Encoding.UTF8;
 
