@@ -12,7 +12,8 @@ namespace WcfService_seldarex_i
         {
             try
             {
-                return ImgToBase64String(new System.Drawing.Bitmap(Imagefilename));
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Imagefilename))
+                    return ImgToBase64String(bmp);
             }
             catch (Exception e)
             {

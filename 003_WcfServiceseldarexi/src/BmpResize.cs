@@ -31,9 +31,9 @@ namespace WcfService_seldarex_i
             }
             catch (Exception ex)
             {
-                // On failure the exception text is appended to this log file, and the method
-                // returns null.
-                System.IO.File.AppendAllText(@"d:\temp\BmpResize.txt",ex.ToString());
+                // On failure the exception text is appended to this log file in the temp folder,
+                // and the method returns null.
+                System.IO.File.AppendAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BmpResize.txt"),ex.ToString());
                 return null;
             }
         }
