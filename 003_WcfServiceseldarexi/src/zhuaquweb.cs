@@ -36,12 +36,14 @@ namespace WcfService_seldarex_i
         /// </summary>
         private string GetWebClient(string url)
         {
-            WebClient MyWebClient = new WebClient();
-            Stream myStream = MyWebClient.OpenRead(url);
-            StreamReader sr = new StreamReader(myStream, Encoding.GetEncoding("utf-8"));
-            string strResult = sr.ReadToEnd();
-            myStream.Close();
-            return strResult;
+            using (WebClient MyWebClient = new WebClient())
+            using (Stream myStream = MyWebClient.OpenRead(url))
+            {
+                StreamReader sr = new StreamReader(myStream, Encoding.GetEncoding("utf-8"));
+                string strResult = sr.ReadToEnd();
+                myStream.Close();
+                return strResult;
+            }
         }
         public string GetHtmlCode(string url)
         {
@@ -54,13 +56,14 @@ namespace WcfService_seldarex_i
             HttpWebResponse response = null;
             // The header is added by hand and AutomaticDecompression is not set, so a gzip reply
             // arrives compressed and is unpacked below.
-            request.Headers.Add("Accept-Encoding", "gzip, deflate"); //Accept-Encoding: gzip, deflate
+            request.Headers.Add("Accept-Encoding", "gzip"); //Accept-Encoding: gzip
             try
             {
                 response = (HttpWebResponse)request.GetResponse();
             }
             catch (Exception )
             {
+                throw;
             }
 
             if (response.ContentEncoding.ToLower() == "gzip")
@@ -109,13 +112,14 @@ namespace WcfService_seldarex_i
             // 3 bytes.
             webRequest.ContentLength = byteArray.Length;
             webRequest.ContentType = contentType;
-            // ContentLength and ContentType must be set before GetRequestStream, because the
-            // headers are sent once the stream opens.
-            webRequest.GetRequestStream().Write(byteArray, 0, byteArray.Length);
             // 90000 ms is 90 seconds.
             webRequest.Timeout = 90000;
             //设置头部不使用缓存
             webRequest.Headers.Set("Pragma", "no-cache");
+            // The headers must be set before GetRequestStream, because they are sent once the
+            // stream opens.
+            using (Stream reqStream = webRequest.GetRequestStream())
+                reqStream.Write(byteArray, 0, byteArray.Length);
             Stream resStream = ((HttpWebResponse)webRequest.GetResponse()).GetResponseStream();
             Encoding encode = Encoding.UTF8;
 
@@ -183,10 +187,11 @@ namespace WcfService_seldarex_i
                 webRequest.Method = "POST";
                 webRequest.ContentLength = byteArray.Length;
                 webRequest.ContentType = "text/xml";
-                webRequest.GetRequestStream().Write(byteArray, 0, byteArray.Length);
                 webRequest.Timeout = 90000;
                 //设置头部不使用缓存
                 webRequest.Headers.Set("Pragma", "no-cache");
+                using (Stream reqStream = webRequest.GetRequestStream())
+                    reqStream.Write(byteArray, 0, byteArray.Length);
                 Stream resStream = ((HttpWebResponse)webRequest.GetResponse()).GetResponseStream();
                 Encoding encode = Encoding.UTF8;
 
