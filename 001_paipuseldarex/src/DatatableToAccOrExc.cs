@@ -15,8 +15,14 @@ namespace paipu_seldarex
                 File.Copy(acc, path);
             }
             AccessDb ac = new AccessDb(path);
-            ac.DtToAcc(dt);
-            ac.Close();
+            try
+            {
+                ac.DtToAcc(dt);
+            }
+            finally
+            {
+                ac.Close();
+            }
         }
         /// <summary>
         /// 把datatable里的数据写到excel里，第一行是字段名，比如查询语句是select 序号，名称 from 表   那写入excel的数据第一行就是序号、名称
@@ -26,7 +32,14 @@ namespace paipu_seldarex
         public static void ToXls(string path, DataTable dt)
         {
             ExcelDb exc = new ExcelDb(path);
-            exc.DtToXls(dt);
+            try
+            {
+                exc.DtToXls(dt);
+            }
+            finally
+            {
+                exc.Close();
+            }
         }
     }
 }

@@ -86,6 +86,14 @@ namespace paipu_seldarex
                 {
                     sql = sql + "[" + dt.Columns[i].Caption + "] memo null";
                 }
+                else if (dt.Columns[i].DataType == typeof(DateTime))
+                {
+                    sql = sql + "[" + dt.Columns[i].Caption + "] datetime null";
+                }
+                else if (dt.Columns[i].DataType == typeof(decimal) || dt.Columns[i].DataType == typeof(double) || dt.Columns[i].DataType == typeof(float))
+                {
+                    sql = sql + "[" + dt.Columns[i].Caption + "] double null";
+                }
                 else
                 {
                     sql = sql + "[" + dt.Columns[i].Caption + "] int null";
@@ -123,6 +131,11 @@ namespace paipu_seldarex
             builder.QuotePrefix = "[";
             builder.QuoteSuffix = "]";
             dts = dt;
+            foreach (DataRow dr in dts.Rows)
+            {
+                //查询填来的行是Unchanged，Update只写入Added的行
+                if (dr.RowState == DataRowState.Unchanged) dr.SetAdded();
+            }
             da.Update(dts); //到这里，就把excel构建完成了
         }
     }
