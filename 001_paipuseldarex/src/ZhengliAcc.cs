@@ -122,6 +122,7 @@ namespace paipu_seldarex
                     // insert.
                     if (tli.Mulus.value == 0)
                     {
+                        db.Close();
                         return;
                     }
                     int starshishu = (int)dr["dingyishishu"];
@@ -254,6 +255,8 @@ namespace paipu_seldarex
             {
                 zt.Tishi = ex.ToString();
                 OnzhengliAcc(zt);
+                acc.Close();
+                throw;
             }
             if (OnzhengliAcc != null)
             {
@@ -492,6 +495,7 @@ namespace paipu_seldarex
                 if (!(haslist.Contains(lid.Max())))
                 {
                     haslist.Add(lid.Max());
+                    haslist.Sort();
                 }
                 int cfrow = 1;
                 // With only one boundary, a single split 1–1 carrying the heading is written.
