@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -107,6 +108,11 @@ namespace paipu_seldarex.Tests
         public void Kaitong_Wangpu_Uploads_Pdf_Pages_And_Their_Texts()
         {
             Fuwuqijia.Denglu();
+            // 用户已开着的Acrobat：一个名为Acrobat的进程
+            string acrobat = Path.Combine(Path.GetTempPath(), "yonghu_" + Guid.NewGuid().ToString("N"), "Acrobat");
+            Directory.CreateDirectory(Path.GetDirectoryName(acrobat));
+            File.Copy("/bin/sleep", acrobat);
+            Process yonghu = Process.Start(acrobat, "300");
             UpfileForm uf = new UpfileForm();
             uf.Show();
             Kongjian<TextBox>(uf, "pdftextBox").Text = Pdf;
@@ -133,6 +139,9 @@ namespace paipu_seldarex.Tests
             Assert.Contains("\"Zhupuid\":1,", File.ReadAllText(Path.Combine(mulu, "xinxi.json")));
             Assert.Empty(Directory.GetFiles(mulu, "*.part"));
             uf.Close();
+            Assert.False(yonghu.WaitForExit(500));
+            yonghu.Kill();
+            Directory.Delete(Path.GetDirectoryName(acrobat), true);
         }
 
         [Fact]

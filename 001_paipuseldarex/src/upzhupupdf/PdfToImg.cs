@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -20,6 +21,7 @@ namespace paipu_seldarex.upzhupupdf
         private CAcroPDPage pdfPage;
         private CAcroRect pdfRect;
         private CAcroPoint pdfPoint;
+        private List<int> acrobatids;
         public int Zhupuid
         {
             get
@@ -46,6 +48,7 @@ namespace paipu_seldarex.upzhupupdf
         public PdfToImg(string pdfFilePath)
         {
             this.pdfFilePath = pdfFilePath;
+            List<int> yiyou = Process.GetProcessesByName("Acrobat").Select(p => p.Id).ToList();
             try
             {
                 this.pdfDoc = (CAcroPDDoc)Interaction.CreateObject("AcroExch.PDDoc", "");
@@ -54,6 +57,9 @@ namespace paipu_seldarex.upzhupupdf
             {
                 throw new Exception("没有安装adobe acrobat 9 或以上版本！" + ex.Message);
             }
+            // Acrobat processes that appeared while the document object was created were started
+            // for it.
+            this.acrobatids = Process.GetProcessesByName("Acrobat").Select(p => p.Id).Except(yiyou).ToList();
             if (this.pdfDoc.Open(pdfFilePath) == 0)
             {
                 throw new FileNotFoundException(string.Format("源文件{0}不存在！请检查文件路径！", pdfFilePath));
@@ -123,7 +129,7 @@ namespace paipu_seldarex.upzhupupdf
                     // given.
                     this.Ondangqian(i, (Bitmap)clips.Remap.Clone());
                 }
-                list.Add(this.saveimg(clips.Remap, i));
+                list.Add(this.saveimg(clips.Remap, i, format));
             }
             return list;
         }
@@ -139,23 +145,22 @@ namespace paipu_seldarex.upzhupupdf
             try
             {
                 this.pdfDoc.Close();
-                Marshal.ReleaseComObject((object)this.pdfPoint);
-                Marshal.ReleaseComObject((object)this.pdfRect);
-                Marshal.ReleaseComObject((object)this.pdfPage);
+                if (this.pdfPoint != null) Marshal.ReleaseComObject((object)this.pdfPoint);
+                if (this.pdfRect != null) Marshal.ReleaseComObject((object)this.pdfRect);
+                if (this.pdfPage != null) Marshal.ReleaseComObject((object)this.pdfPage);
                 Marshal.ReleaseComObject((object)this.pdfDoc);
             }
             catch (Exception)
             {
             }
-            // This ends every process named Acrobat on the machine, not only one tied to this
-            // document.
+            // This ends only the Acrobat processes started for this document.
             Process[] processes = Process.GetProcesses();
             foreach (Process process in processes)
             {
                 // A process that ends after GetProcesses throws on ProcessName.
                 try
                 {
-                    if (process.ProcessName == "Acrobat")
+                    if (process.ProcessName == "Acrobat" && this.acrobatids.Contains(process.Id))
                     {
                         process.Kill();
                     }
@@ -166,10 +171,10 @@ namespace paipu_seldarex.upzhupupdf
             }
         }
         /// <summary>
-        /// Writes tempimg\{Zhupuid}_{Pdfs}\{page}.jpg under the current directory, for example
-        /// tempimg\12_3\5.jpg. An existing file is replaced, and the bitmap is disposed afterwards.
+        /// Writes tempimg\{Zhupuid}_{Pdfs}\{page}.jpg under the current directory in the given format, for
+        /// example tempimg\12_3\5.jpg. An existing file is replaced, and the bitmap is disposed afterwards.
         /// </summary>
-        private string saveimg(Bitmap map, int ipage)
+        private string saveimg(Bitmap map, int ipage, ImageFormat format)
         {
             string path = Environment.CurrentDirectory + "\\tempimg\\" + this.Zhupuid.ToString() + "_" + this.Pdfs.ToString() + "\\";
             if (!Directory.Exists(path))
@@ -187,7 +192,7 @@ namespace paipu_seldarex.upzhupupdf
             // Saved through a stream: under Mono, Bitmap.Save(path) does not map the backslash path.
             using (FileStream fs = File.Create(text))
             {
-                map.Save(fs, ImageFormat.Jpeg);
+                map.Save(fs, format);
             }
             map.Dispose();
             return text;
@@ -211,7 +216,10 @@ namespace paipu_seldarex.upzhupupdf
                 {
                     new MemoryStream(array);
                     // Copying into a new Bitmap detaches it from the stream that is closed below.
-                    item = new Bitmap(new Bitmap(stream));
+                    using (Bitmap yuan = new Bitmap(stream))
+                    {
+                        item = new Bitmap(yuan);
+                    }
                 }
                 catch (ArgumentNullException)
                 {
