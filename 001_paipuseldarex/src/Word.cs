@@ -314,7 +314,7 @@ namespace paipu_seldarex {
                 Text: "INDEX \\o \"" + p + "\" \\z \"2052\" \\h \"A\" \\e \"\"", PreserveFormatting: true);
         }
         /// <summary>
-        /// 合并word文件,合并只有从  MailMerge.Application 创建的，才有很多属性如PageSetup，创建能合并包括，已经有内容的，没有内容的文档都可以。FullWordname=null 为输出目录被合并的文档目录，也可以指定目录
+        /// 合并word文件,合并只有从  MailMerge.Application 创建的，才有很多属性如PageSetup，创建能合并包括，已经有内容的，没有内容的文档都可以。FullWordname=null 时输出到第一个被合并文档所在目录，名为“它的文档名_合并”，也可以指定文件名
         /// </summary>
         /// <param name="wordpathList">被合并的文档path</param>
         /// <param name="FullWordname">可为null</param>
@@ -339,7 +339,7 @@ namespace paipu_seldarex {
                 }
             }
             if (string.IsNullOrEmpty(FullWordname))
-                FullWordname = Path.GetDirectoryName(wordpathList[0]);
+                FullWordname = Path.Combine(Path.GetDirectoryName(wordpathList[0]), Path.GetFileNameWithoutExtension(wordpathList[0]) + "_合并");
             //调用合并设置的公共方法
             setSuoyin(_ActiveDocument, _Selection);
             _ActiveDocument.SaveAs(FullWordname);
