@@ -12,9 +12,10 @@ namespace paipu_seldarex.upzhupupdf
         public Dictionary<int, string> GetPdftext(string filepath)
         {
             Dictionary<int, string> dictionary = new Dictionary<int, string>();
+            PdfReader pdfReader = null;
             try
             {
-                PdfReader pdfReader = new PdfReader(filepath);
+                pdfReader = new PdfReader(filepath);
                 int numberOfPages = pdfReader.NumberOfPages;
                 string text = string.Empty;
                 for (int i = 1; i <= numberOfPages; i++)
@@ -38,7 +39,6 @@ namespace paipu_seldarex.upzhupupdf
                         }), i, numberOfPages);
                     }
                 }
-                pdfReader.Close();
                 if (this.Onpdftotext != null)
                 {
                     this.Onpdftotext("PDF内容获取完毕！", 0, 0);
@@ -48,6 +48,13 @@ namespace paipu_seldarex.upzhupupdf
             {
                 // On any error a message box is shown and the pages read so far are returned.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (pdfReader != null)
+                {
+                    pdfReader.Close();
+                }
             }
             return dictionary;
         }
