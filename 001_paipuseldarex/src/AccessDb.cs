@@ -53,7 +53,9 @@ namespace paipu_seldarex
             string sql = "Create TABLE [" + dt.TableName + "](";
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                sql += "[" + dt.Columns[i].Caption + "] " + (dt.Columns[i].DataType == typeof(string) ? "memo" : "int") + " null";
+                Type t = dt.Columns[i].DataType;
+                sql += "[" + dt.Columns[i].Caption + "] " + (t == typeof(string) ? "memo" : t == typeof(DateTime) ? "datetime"
+                    : t == typeof(decimal) || t == typeof(double) || t == typeof(float) ? "double" : "int") + " null";
                 if (i < dt.Columns.Count - 1) sql += ",";
             }
             ExecuteSQLNonquery(sql + ")");
