@@ -26,6 +26,9 @@ namespace DorneRo
             // WinForms rejects Color.Transparent.
             SetStyle(ControlStyles.UserPaint | ControlStyles.Opaque | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint, true);
             BackColor = Color.Transparent;
+            // The key helper hooks Load and KeyUp of this control and is reachable only through
+            // those subscriptions; made once here, so ItemAtt set again does not hook them twice.
+            new ItemBiaoshiKey(this);
         }
         public ItemAtt ItemAtt
         {
@@ -82,9 +85,6 @@ namespace DorneRo
             Point loc = new Point(ItemAtt.Location.X + ItemAtt.NodeAtt.Location.X, ItemAtt.Location.Y + ItemAtt.NodeAtt.Location.Y);
             Location = loc;
             image = bt;
-            // The key helper hooks Load and KeyUp of this control and is reachable only through
-            // those subscriptions.
-            new ItemBiaoshiKey(this);
 
         }
 

@@ -145,8 +145,9 @@ namespace DorneRo
         public void UpdataNode()
         {
             // NodeAtt must be non-null; every visual property is taken from it.
-            Width = NodeAtt.Width;
-            Height = NodeAtt.Height;
+            // Both at once: after Load the SizeChanged handler writes the control's size back into
+            // NodeAtt, so setting Width alone would overwrite the new Height with the old one.
+            Size = new Size(NodeAtt.Width, NodeAtt.Height);
             BorderStyle = BorderStyle.None;
             BorderColor = NodeAtt.BorderColor;
             BorderSize = NodeAtt.BorderSize;
@@ -169,8 +170,8 @@ namespace DorneRo
         {
             // One Item control is created per ItemAtt; those of the last build are dropped first.
             foreach (Control c in itemCtrs) c.Dispose();
-            List<Control> cts = new List<Control>();
-            itemCtrs = cts;
+            List<Control> cts = itemCtrs;
+            cts.Clear();
             foreach (ItemAtt ia in this.NodeAtt.Items)
             {
                 Item item = new Item();
@@ -185,8 +186,9 @@ namespace DorneRo
                 item.MouseUp += new MouseEventHandler(Item_MouseUp);
 
             }
-            // The node and the items just created are handed together to ZhuheCtr.
-            new ZhuheCtr(this, cts);
+            // The node and its item list are handed together to ZhuheCtr once, at Load; later builds
+            // refill the same list.
+            if (!IsLoad) new ZhuheCtr(this, cts);
         }
 
         private void Item_MouseUp(object sender, MouseEventArgs e)

@@ -45,6 +45,7 @@ namespace DorneRo
         private DanWei juliBrotherDanwei;
         private int ppi = 300;
 
+        [field: NonSerialized]
         public event NodeAttChanged AnyChanged;
 
         [field: NonSerialized]

@@ -46,7 +46,11 @@ namespace DorneRo
                 con.Top = (int)(a);
                 // The font follows only the height ratio.
                 Single currentSize = Convert.ToSingle(mytag[4]) * newy;
-                con.Font = new Font(con.Font.Name, currentSize, con.Font.Style, con.Font.Unit);
+                // A zero height gives size 0, which Font rejects; the font is then left as it is.
+                if (currentSize > 0)
+                {
+                    con.Font = new Font(con.Font.Name, currentSize, con.Font.Style, con.Font.Unit);
+                }
                 if (con.Controls.Count > 0)
                 {
                     setControls(newx, newy, con);

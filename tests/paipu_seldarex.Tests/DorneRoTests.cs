@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DorneRo;
 using Xunit;
+using static paipu_seldarex.Tests.Caozuo;
 
 namespace paipu_seldarex.Tests
 {
@@ -112,6 +115,67 @@ namespace paipu_seldarex.Tests
             Assert.Equal(50.8M, DanweiHuanshuan.GetChichun(600, DanWei.毫米, 300));
             Assert.Equal(0.5M, DanweiHuanshuan.GetChichun(150, DanWei.英寸, 300));
             Assert.Equal(77M, DanweiHuanshuan.GetChichun(77, DanWei.像素, 300));
+        }
+
+        [Fact]
+        public void Node_Takes_A_New_NodeAtt_After_Load()
+        {
+            Form f = new Form();
+            Node node = new Node { NodeAtt = Jiedian("张文") };
+            f.Controls.Add(node);
+            f.Show();
+            try
+            {
+                NodeAtt na = Jiedian("张武");
+                na.Width = 60;
+                na.Height = 90;
+                node.NodeAtt = na;
+                node.NodeAtt = na;
+                Assert.Equal(new Size(60, 90), node.Size);
+                Assert.Equal(90, na.Height);
+                Assert.Equal(new[] { "张武" }, f.Controls.OfType<Item>().Select(i => i.ItemAtt.Text));
+                Shubiao(node, "OnMouseDown", MouseButtons.Left, new Point(1, 1));
+                Shubiao(node, "OnMouseMove", MouseButtons.Left, new Point(1, 1));
+            }
+            finally
+            {
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ItemBiaoshi_Arrow_Moves_One_Pixel_After_ItemAtt_Set_Twice()
+        {
+            ItemAtt ia = Jiedian("张文").Items[0];
+            ItemBiaoshi b = new ItemBiaoshi();
+            b.ItemAtt = ia;
+            b.ItemAtt = ia;
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { new KeyEventArgs(Keys.Right) });
+            Assert.Equal(1, b.Location.X);
+            Assert.Equal(1, ia.Location.X);
+        }
+
+        [Fact]
+        public void ShuoFangCtr_Scales_Children_Down_To_Zero_Height()
+        {
+            Panel p = new Panel { Size = new Size(400, 200) };
+            Label l = new Label { Bounds = new Rectangle(10, 20, 100, 40) };
+            p.Controls.Add(l);
+            new ShuoFangCtr(p);
+            p.Height = 0;
+            Assert.Equal(new Rectangle(10, 0, 100, 0), l.Bounds);
+        }
+
+        [Fact]
+        public void NodeAtt_Copy_Leaves_A_Form_Subscriber_Behind()
+        {
+            Form f = new Form();
+            NodeAtt na = Jiedian("张文");
+            na.AnyChanged += n => f.Text = n.Width.ToString();
+            NodeAtt copy = na.Copy();
+            copy.Width = 80;
+            Assert.Equal("", f.Text);
+            Assert.Equal("张文", copy.Items[0].Text);
         }
 
         [Fact]
