@@ -116,7 +116,9 @@ namespace DorneRo
             this.BorderSize = this.ItemAtt.BorderWidth;
             this.BorderColor = this.ItemAtt.BorderColor;
             // A zero width or height makes the Bitmap constructor throw ArgumentException.
+            Bitmap old = bm;
             bm = new Bitmap(ItemAtt.Size.Width, ItemAtt.Size.Height);
+            old?.Dispose();
             Graphics gp = Graphics.FromImage(bm);
             Point owirte = default(Point);
             owirte.X = 0;
@@ -133,8 +135,12 @@ namespace DorneRo
             {
                 StringFormat sf = new StringFormat();
                 sf.FormatFlags = this.ItemAtt.FormatFlags;
-                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, new SolidBrush(this.ItemAtt.FontColor), owirte, sf);
+                SolidBrush brush = new SolidBrush(this.ItemAtt.FontColor);
+                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, brush, owirte, sf);
+                brush.Dispose();
+                sf.Dispose();
             }
+            gp.Dispose();
         }
 
         /// <summary>

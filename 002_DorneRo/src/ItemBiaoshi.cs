@@ -78,12 +78,15 @@ namespace DorneRo
             Bitmap bt = new Bitmap(ItemAtt.Size.Width + 1, ItemAtt.Size.Height + 1);
             Graphics g = Graphics.FromImage(bt);
             g.DrawRectangle(p, rec);
+            g.Dispose();
+            p.Dispose();
             Width = bt.Width;
             Height = bt.Height;
             // ItemAtt.Location is relative to its node, and the control sits in the parent's
             // coordinates. Node (200,50) plus item (10,5) gives (210,55).
             Point loc = new Point(ItemAtt.Location.X + ItemAtt.NodeAtt.Location.X, ItemAtt.Location.Y + ItemAtt.NodeAtt.Location.Y);
             Location = loc;
+            image?.Dispose();
             image = bt;
 
         }

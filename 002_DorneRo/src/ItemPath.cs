@@ -154,7 +154,12 @@ namespace DorneRo
                     txt = txt.Replace(" ", Environment.NewLine);
                 }
                 gpath.AddString(txt, ItemAtt.Font.FontFamily, (int)ItemAtt.Font.Style, ItemAtt.Font.Size, Loc, strFormat);
-                SizeF size = Graphics.FromImage(new Bitmap(100, 100)).MeasureString(txt, ItemAtt.Font, new Point(0, 0), strFormat);
+                SizeF size;
+                using (Bitmap bmp = new Bitmap(100, 100))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    size = g.MeasureString(txt, ItemAtt.Font, new Point(0, 0), strFormat);
+                }
 
 
                 //生成文本大小父集
@@ -194,6 +199,8 @@ namespace DorneRo
                     case TextShiying.固定大小:
                         break;
                 }
+                mhb.Dispose();
+                strFormat.Dispose();
 
 
                 //stringpath 单行

@@ -75,10 +75,14 @@ namespace DorneRo
             {
                 // Points are in the bitmap's local coordinates. A zero width or height makes the
                 // Bitmap constructor throw, which is shown and then rethrown.
+                Bitmap old = image;
                 image = new Bitmap(att.Size.Width, att.Size.Height);
+                old?.Dispose();
                 Graphics g = Graphics.FromImage(image);
                 Pen p = new Pen(att.Color, att.Width);
                 g.DrawLines(p, att.Points.ToArray());
+                p.Dispose();
+                g.Dispose();
                 Size = att.Size;
                 Location = att.Location;
             }

@@ -16,13 +16,15 @@ namespace DorneRo
         public static Point LocationOnUpctr(Control ctr)
         {
             Point pos = new Point(0, 0);
-            // ctr needs a parent. When that parent has no parent, the result is (0,0).
+            // ctr needs a parent. When that parent is the top window, the result is ctr's own
+            // location.
             if (ctr.Parent.Parent == null)
             {
-                return pos;
+                return ctr.Location;
             }
-            // Only one level is added: parent (10,10) plus control (5,5) gives (15,15).
-            pos.Offset(ctr.Parent.Location); //offset get the distance of the two object
+            // Every parent below the top window adds its location: parent (10,10) plus control (5,5)
+            // gives (15,15).
+            for (Control c = ctr.Parent; c.Parent != null; c = c.Parent) pos.Offset(c.Location); //offset get the distance of the two object
             pos.Offset(ctr.Location);
 
             return pos;

@@ -80,6 +80,7 @@ namespace DorneRo
             TreeAtt.UpdataNodeAtt();
             // Showmap skips drawing while an image exists, so the image is cleared here to force a
             // redraw.
+            image?.Dispose();
             image = null;
             Showmap();
             // A same-sized tree gets no repaint from the size change, so the old drawing stayed.
@@ -118,7 +119,7 @@ namespace DorneRo
                 treePath.TreeAtt = this.TreeAtt;
                 // libgdiplus (Mono) plays a recorded metafile back blank, so a bitmap is drawn there.
                 image = Type.GetType("Mono.Runtime") != null ? (Image)treePath.WriteTree() : treePath.WriteTreeAsMetafile();
-                CreateGraphics().DrawImage(image, 0, 0);
+                using (Graphics g = CreateGraphics()) g.DrawImage(image, 0, 0);
             }
             catch (Exception)
             {

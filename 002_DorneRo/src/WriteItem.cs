@@ -60,6 +60,7 @@ namespace DorneRo
             if (size.Width==0||size.Height==0)
             {
                 node.Controls.Remove(itembox);
+                itembox?.Dispose();
                 itembox = null;
                 return;
             }
@@ -84,6 +85,7 @@ namespace DorneRo
             // Removes the preview box before the node is rebuilt.
             node.Controls.Clear();
             node.UpdataNode();
+            itembox?.Dispose();
             itembox = null;
         }
     }
