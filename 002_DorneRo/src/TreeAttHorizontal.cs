@@ -412,7 +412,7 @@ namespace DorneRo
                     {
                         break;
                     }
-                    xl -= item.Width - item.JuliBrother;
+                    xl -= item.Width + item.JuliBrother;
                     item.Location = new Point(xl, parent.Location.Y);
                 }
                 int xr = parent.Location.X;

@@ -396,7 +396,7 @@ namespace DorneRo
                     {
                         break;
                     }
-                    yl -= item.Height - item.JuliBrother;
+                    yl -= item.Height + item.JuliBrother;
                     item.Location = new Point(parent.Location.X, yl);
                 }
                 foreach (NodeAtt item in parent.Parent.Childs)

@@ -66,6 +66,31 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
+        public void Upalign_Repacks_Leaf_Sibling_Beside_The_Aligned_Line()
+        {
+            // 根下：父（有一子）与叶子兄弟；对齐到孙，叶子兄弟排在父旁，隔兄弟距20
+            foreach (Layout layout in new[] { Layout.Horizontal, Layout.Vertical })
+            {
+                NodeAtt boot = Jiedian(null), fu = Jiedian(null), ye = Jiedian(null), sun = Jiedian(null);
+                boot.AddChild(layout == Layout.Horizontal ? fu : ye);
+                boot.AddChild(layout == Layout.Horizontal ? ye : fu);
+                fu.AddChild(sun);
+                TreeAtt t = new TreeAtt { Order = Order.RigthToLeft, UpAlignNodeatt = sun };
+                t.Layout = layout;
+                t.BootNodeAtt = boot;
+                Point[] p = { boot.Location, fu.Location, ye.Location, sun.Location };
+                if (layout == Layout.Horizontal)
+                {
+                    Assert.Equal(new[] { new Point(60, 0), new Point(60, 120), new Point(0, 120), new Point(60, 240) }, p);
+                }
+                else
+                {
+                    Assert.Equal(new[] { new Point(0, 90), new Point(90, 90), new Point(90, 0), new Point(180, 90) }, p);
+                }
+            }
+        }
+
+        [Fact]
         public void FindItemAttAndBiaoshi_Conditions()
         {
             NodeAtt boot = Jiedian("张太公");
