@@ -30,8 +30,7 @@ namespace DorneRo
         public TreeAtt TreeAtt
         {
             get { return treeAtt; }
-            // Assigning a tree rebuilds every path at once. DicImageRec is not cleared here;
-            // writeitem only adds rectangles it does not already hold.
+            // Assigning a tree rebuilds every path and the image table at once.
             set 
             { 
                 treeAtt = value;
@@ -97,7 +96,6 @@ namespace DorneRo
         private void Control_Paint(object sender, PaintEventArgs e)
         {
             Control control = sender as Control;
-            selectItemRects.Clear();
             g = e.Graphics;
             // Clip to the client area so nothing is painted outside the control.
             g.Clip = new Region(control.ClientRectangle);
@@ -117,6 +115,7 @@ namespace DorneRo
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             write();
+            g.Dispose();
             // Every white pixel becomes transparent, including a white background from Clear and
             // white inside nodes.
             bmp.MakeTransparent(Color.White);
@@ -153,7 +152,10 @@ namespace DorneRo
             }
             foreach (KeyValuePair<Color, GraphicsPath> k in FillPaths)
             {
-                g.FillPath(new SolidBrush(k.Key), k.Value);
+                using (SolidBrush brush = new SolidBrush(k.Key))
+                {
+                    g.FillPath(brush, k.Value);
+                }
             }
             foreach (KeyValuePair<Rectangle, Image> k in DicImageRec)
             {
@@ -165,6 +167,7 @@ namespace DorneRo
             FillPaths.Clear();
             DrawPaths.Clear();
             selectItemRects.Clear();
+            DicImageRec.Clear();
             foreach (NodeAtt node in this.TreeAtt.NodeAtts)
             {
                 NodePath np = new NodePath();

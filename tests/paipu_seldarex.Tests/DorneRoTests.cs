@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using DorneRo;
 using Xunit;
 
@@ -88,6 +89,34 @@ namespace paipu_seldarex.Tests
                     Assert.Equal(new[] { new Point(0, 90), new Point(90, 90), new Point(90, 0), new Point(180, 90) }, p);
                 }
             }
+        }
+
+        [Fact]
+        public void TreePathAndGraphics_Keeps_Hit_Rects_And_Draws_Only_The_Present_Photos()
+        {
+            NodeAtt boot = Jiedian("张太公"), wen = Jiedian("张文"), wu = Jiedian("张武");
+            boot.AddChild(wen);
+            boot.AddChild(wu);
+            Bitmap xiang = new Bitmap(30, 60);
+            using (Graphics g = Graphics.FromImage(xiang)) g.Clear(Color.Red);
+            wu.Items[0].Image = xiang;
+            TreeAtt t = new TreeAtt();
+            t.BootNodeAtt = boot;
+            TreePathAndGraphics tpg = new TreePathAndGraphics { TreeAtt = t };
+            // 直接画在控件上：画过后条目仍可点选
+            using (Control c = new Control())
+            {
+                tpg.WriteTree(c);
+                c.DrawToBitmap(new Bitmap(c.Width, c.Height), c.ClientRectangle);
+                Assert.Equal(3, tpg.SelectItemRects.Count);
+            }
+            // 删去有像的张武，张文移到其位：张武的像不再画出
+            wu.Remove();
+            t.UpdataNodeAtt();
+            tpg.TreeAtt = t;
+            Rectangle r = tpg.SelectItemRects.Single(k => k.Value.Text == "张文").Key;
+            Assert.Equal(r, new Rectangle(0, 120, 30, 60));
+            Assert.NotEqual(Color.Red.ToArgb(), tpg.WriteTree().GetPixel(r.X + 2, r.Y + 2).ToArgb());
         }
 
         [Fact]
