@@ -24,6 +24,8 @@ namespace DorneRo
 
         void set()
         {
+            fillPaths.Clear();
+            drawPaths.Clear();
             Jishuan();
             WritePath();
         }
@@ -67,6 +69,11 @@ namespace DorneRo
                     }
                     foreach (KeyValuePair<Color, GraphicsPath> kvp in tpag.FillPaths)
                     {
+                        // A node's or a text's fill shares its path with the outline moved above.
+                        if (!tpag.DrawPaths.Any(d => d.Value == kvp.Value))
+                        {
+                            kvp.Value.Transform(mm);
+                        }
                         fillPaths.Add(kvp);
                     }
                 }
@@ -84,7 +91,10 @@ namespace DorneRo
             }
             foreach (KeyValuePair<Color, GraphicsPath> k in fillPaths)
             {
-                g.FillPath(new SolidBrush(k.Key), k.Value);
+                using (SolidBrush brush = new SolidBrush(k.Key))
+                {
+                    g.FillPath(brush, k.Value);
+                }
             }
         }       
         public Metafile WriteMetafile()
@@ -110,6 +120,7 @@ namespace DorneRo
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             write(g);
+            g.Dispose();
             return bmp;
         }
     }

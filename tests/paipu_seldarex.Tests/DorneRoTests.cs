@@ -177,6 +177,19 @@ namespace paipu_seldarex.Tests
             z.BaseAtts.Add(a);
             z.BaseAtts.Add(b);
             Assert.Equal(new Size(220, 70), z.WritePNG().Size);
+
+            // 离合图一角的树：条目底色随树移动，与外框对齐
+            NodeAtt n = Jiedian(" ");
+            n.Items[0].BackColor = Color.Blue;
+            TreeAtt c = new TreeAtt();
+            c.BootNodeAtt = n;
+            c.Location = new Point(100, 0);
+            z = new ZhuheZuotu();
+            z.BaseAtts.Add(new TreeAtt { Width = 10, Height = 10 });
+            z.BaseAtts.Add(c);
+            Bitmap tu = z.WritePNG();
+            Assert.Equal(Color.Blue.ToArgb(), tu.GetPixel(115, 30).ToArgb());
+            Assert.Equal(0, tu.GetPixel(5, 5).A);
         }
     }
 }
