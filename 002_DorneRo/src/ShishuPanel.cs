@@ -80,8 +80,10 @@ namespace DorneRo
             this.Location = TreeAtt.Location;
             TreePathAndGraphics tpg = new TreePathAndGraphics();
             tpg.TreeAtt = TreeAtt;
+            Image jiu = this.image;
             // libgdiplus (Mono) plays a recorded metafile back blank, so a bitmap is drawn there.
             this.image = Type.GetType("Mono.Runtime") != null ? (Image)tpg.WriteTree() : tpg.WriteTreeAsMetafile();
+            jiu?.Dispose();
             this.selectRects = tpg.SelectItemRects;
         }
         public override void UpSet()
