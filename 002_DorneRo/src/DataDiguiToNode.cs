@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Net;
 namespace DorneRo
 {
@@ -146,7 +147,13 @@ namespace DorneRo
             Image tp = null;
             try
             {
-               tp =Image.FromStream(WebRequest.Create("http://photos.example" + drurl).GetResponse().GetResponseStream());
+                // The photo is read whole before the response is closed and its connection freed.
+                using (WebResponse res = WebRequest.Create("http://photos.example" + drurl).GetResponse())
+                {
+                    MemoryStream ms = new MemoryStream();
+                    res.GetResponseStream().CopyTo(ms);
+                    tp = Image.FromStream(ms);
+                }
             }
             catch (System.Exception)
             {
