@@ -54,12 +54,15 @@ namespace DorneRo
         {
             // The bitmap only supplies a reference device context for the metafile frame, which is
             // measured in pixels.
-            Graphics g = Graphics.FromImage(new Bitmap(metafileWidth, metafileHeight));
+            Bitmap bmp = new Bitmap(metafileWidth, metafileHeight);
+            Graphics g = Graphics.FromImage(bmp);
             IntPtr hDC = g.GetHdc();
             // EmfPlusOnly records only GDI+ records. The HDC is released once the metafile holds
             // its own reference.
             Meta = new Metafile(hDC, new Rectangle(0, 0, metafileWidth, metafileHeight), MetafileFrameUnit.Pixel, EmfType.EmfPlusOnly);
             g.ReleaseHdc();
+            g.Dispose();
+            bmp.Dispose();
 
             // Recording ends when the returned Graphics is disposed, so dispose it before saving
             // Meta.
@@ -74,10 +77,10 @@ namespace DorneRo
         /// <param name="emfName">保存文件名</param>
         public static void SaveMetafile(Metafile file, string emfName)
         {
-            // After GetHenhmetafile, the Metafile object cannot be used again; the handle is freed
-            // after the disk copy.
+            // After GetHenhmetafile, the Metafile object cannot be used again; the handle and the
+            // copy's handle are freed after the disk copy.
             IntPtr emf = file.GetHenhmetafile();
-            CopyEnhMetaFile(emf, emfName);
+            DeleteEnhMetaFile(CopyEnhMetaFile(emf, emfName));
             DeleteEnhMetaFile(emf);
         }
 
