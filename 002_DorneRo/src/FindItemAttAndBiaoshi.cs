@@ -164,11 +164,11 @@ namespace DorneRo
             bool a3 = lenpipei(tree.Width, WidthLenCondition);
             bool a4 = lenpipei(tree.Height, HeightLenCondition);
             isfind = a1 && a2 && a3 && a4;
+            IsBiaoshi = false;
             if (isfind)
             {
                 // Both filters run, each narrowing ItemAtts in turn. IsBiaoshi is true if either
-                // one applied a condition. When the tree check fails, IsBiaoshi keeps its previous
-                // value.
+                // one applied a condition. When the tree check fails, IsBiaoshi stays false.
                 bool b1 = textfind();
                 bool b2 = lenfind();
                 IsBiaoshi = b1 || b2;
