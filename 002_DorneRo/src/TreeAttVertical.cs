@@ -224,28 +224,31 @@ namespace DorneRo
                 NodeAtt lastnode = node.Value.LastOrDefault();
                 int bl = 0;
                 int br = 0;
+                int shangpian = 0, zuopian = 0;
                 foreach (ItemAtt item in lastnode.Items)
                 {
-                    // An item above or left of its box shifts the whole level. Lines are routed
-                    // later from these shifted positions.
-                    if (item.Location.Y < 0)
+                    // An item above or left of its box shifts the whole level, by the largest
+                    // overhang. Lines are routed later from these shifted positions.
+                    if (-item.Location.Y > shangpian)
                     {
                         foreach (NodeAtt nt in node.Value)
                         {
-                            nt.Location.Y += -item.Location.Y;
+                            nt.Location.Y += -item.Location.Y - shangpian;
                         }
+                        shangpian = -item.Location.Y;
                     }
                     if (item.Location.Y + item.Size.Height > lastnode.Height)
                     {
                         bl += item.Location.Y + item.Size.Height - lastnode.Height;
                     }
 
-                    if (item.Location.X < 0)
+                    if (-item.Location.X > zuopian)
                     {
                         foreach (NodeAtt nt in node.Value)
                         {
-                            nt.Location.X += -item.Location.X;
+                            nt.Location.X += -item.Location.X - zuopian;
                         }
+                        zuopian = -item.Location.X;
                     }
                     if (item.Location.X + item.Size.Width > lastnode.Width)
                     {
