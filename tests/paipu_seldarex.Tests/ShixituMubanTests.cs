@@ -2,9 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DorneRo;
 using paipu_seldarex.shixitu;
@@ -93,8 +98,10 @@ namespace paipu_seldarex.Tests
             }
         }
 
-        [Fact]
-        public void BendiDaoru_Table_To_Tree_Drops_Daughters_And_Cuts_Depth()
+        /// <summary>
+        /// 本地数据的表：编号、父编号、姓名、性别、排序
+        /// </summary>
+        private static DataTable Biao()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("id", typeof(int));
@@ -102,6 +109,13 @@ namespace paipu_seldarex.Tests
             dt.Columns.Add("xingming");
             dt.Columns.Add("性别");
             dt.Columns.Add("px", typeof(int));
+            return dt;
+        }
+
+        [Fact]
+        public void BendiDaoru_Table_To_Tree_Drops_Daughters_And_Cuts_Depth()
+        {
+            DataTable dt = Biao();
             dt.Rows.Add(1, 0, "甲", "男", 1);
             dt.Rows.Add(2, 1, "乙", "男", 1);
             dt.Rows.Add(3, 1, "丙", "女", 2);
@@ -124,6 +138,62 @@ namespace paipu_seldarex.Tests
             t = ShixituBendiDaoru.ZuoShu(dt, "id", "fu", "px", "1", 2, mb);
             Assert.Equal(new[] { "甲", "乙" }, t.NodeAtts.Select(n => n.Items[0].Text));
             Assert.Equal(new[] { 0, 1 }, t.DicNoeAtt.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
+        public void BendiDaoru_Fetches_The_Photo_Of_Every_Node()
+        {
+            MemoryStream png = new MemoryStream();
+            new Bitmap(4, 4).Save(png, ImageFormat.Png);
+            byte[] da = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\n\r\n").Concat(png.ToArray()).ToArray();
+            // 照片服务的替身，经代理收请求：每个请求答一张小图，连接不关
+            TcpListener fuwu = new TcpListener(IPAddress.Loopback, 0);
+            fuwu.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        NetworkStream s = fuwu.AcceptTcpClient().GetStream();
+                        new Thread(() =>
+                        {
+                            StreamReader r = new StreamReader(s);
+                            try
+                            {
+                                for (string l = r.ReadLine(); l != null; l = r.ReadLine())
+                                {
+                                    if (l.Length == 0) s.Write(da, 0, da.Length);
+                                }
+                            }
+                            catch (IOException) { }
+                        }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
+            IWebProxy daili = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)fuwu.LocalEndpoint).Port + "/");
+            try
+            {
+                // 姓名一列放照片的路径
+                DataTable dt = Biao();
+                dt.Rows.Add(1, 0, "/1.jpg", "男", 1);
+                dt.Rows.Add(2, 1, "/2.jpg", "男", 1);
+                dt.Rows.Add(3, 1, "/3.jpg", "男", 2);
+                ShixituMuban mb = new ShixituMuban { NodeAtt = new NodeAtt() };
+                mb.NodeAtt.Items.Add(new ItemAtt { Name = "像", NodeAtt = mb.NodeAtt });
+                mb.ItemAtFields.Add(new ItemAtField { ItemName = "像", FieldName = "xingming", IsImage = true });
+
+                TreeAtt t = ShixituBendiDaoru.ZuoShu(dt, "id", "fu", "px", "1", 0, mb);
+                Assert.Equal(3, t.NodeAtts.Count);
+                Assert.All(t.NodeAtts, n => Assert.NotNull(n.Items[0].Image));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = daili;
+                fuwu.Stop();
+            }
         }
     }
 }
