@@ -69,6 +69,59 @@ namespace paipu_seldarex.Tests
         }
 
         [Fact]
+        public void Upalign_Repacks_Leaf_Sibling_Beside_The_Aligned_Line()
+        {
+            // 根下：父（有一子）与叶子兄弟；对齐到孙，叶子兄弟排在父旁，隔兄弟距20
+            foreach (Layout layout in new[] { Layout.Horizontal, Layout.Vertical })
+            {
+                NodeAtt boot = Jiedian(null), fu = Jiedian(null), ye = Jiedian(null), sun = Jiedian(null);
+                boot.AddChild(layout == Layout.Horizontal ? fu : ye);
+                boot.AddChild(layout == Layout.Horizontal ? ye : fu);
+                fu.AddChild(sun);
+                TreeAtt t = new TreeAtt { Order = Order.RigthToLeft, UpAlignNodeatt = sun };
+                t.Layout = layout;
+                t.BootNodeAtt = boot;
+                Point[] p = { boot.Location, fu.Location, ye.Location, sun.Location };
+                if (layout == Layout.Horizontal)
+                {
+                    Assert.Equal(new[] { new Point(60, 0), new Point(60, 120), new Point(0, 120), new Point(60, 240) }, p);
+                }
+                else
+                {
+                    Assert.Equal(new[] { new Point(0, 90), new Point(90, 90), new Point(90, 0), new Point(180, 90) }, p);
+                }
+            }
+        }
+
+        [Fact]
+        public void TreePathAndGraphics_Keeps_Hit_Rects_And_Draws_Only_The_Present_Photos()
+        {
+            NodeAtt boot = Jiedian("张太公"), wen = Jiedian("张文"), wu = Jiedian("张武");
+            boot.AddChild(wen);
+            boot.AddChild(wu);
+            Bitmap xiang = new Bitmap(30, 60);
+            using (Graphics g = Graphics.FromImage(xiang)) g.Clear(Color.Red);
+            wu.Items[0].Image = xiang;
+            TreeAtt t = new TreeAtt();
+            t.BootNodeAtt = boot;
+            TreePathAndGraphics tpg = new TreePathAndGraphics { TreeAtt = t };
+            // 直接画在控件上：画过后条目仍可点选
+            using (Control c = new Control())
+            {
+                tpg.WriteTree(c);
+                c.DrawToBitmap(new Bitmap(c.Width, c.Height), c.ClientRectangle);
+                Assert.Equal(3, tpg.SelectItemRects.Count);
+            }
+            // 删去有像的张武，张文移到其位：张武的像不再画出
+            wu.Remove();
+            t.UpdataNodeAtt();
+            tpg.TreeAtt = t;
+            Rectangle r = tpg.SelectItemRects.Single(k => k.Value.Text == "张文").Key;
+            Assert.Equal(r, new Rectangle(0, 120, 30, 60));
+            Assert.NotEqual(Color.Red.ToArgb(), tpg.WriteTree().GetPixel(r.X + 2, r.Y + 2).ToArgb());
+        }
+
+        [Fact]
         public void FindItemAttAndBiaoshi_Conditions()
         {
             NodeAtt boot = Jiedian("张太公");
@@ -187,6 +240,19 @@ namespace paipu_seldarex.Tests
             z.BaseAtts.Add(a);
             z.BaseAtts.Add(b);
             Assert.Equal(new Size(220, 70), z.WritePNG().Size);
+
+            // 离合图一角的树：条目底色随树移动，与外框对齐
+            NodeAtt n = Jiedian(" ");
+            n.Items[0].BackColor = Color.Blue;
+            TreeAtt c = new TreeAtt();
+            c.BootNodeAtt = n;
+            c.Location = new Point(100, 0);
+            z = new ZhuheZuotu();
+            z.BaseAtts.Add(new TreeAtt { Width = 10, Height = 10 });
+            z.BaseAtts.Add(c);
+            Bitmap tu = z.WritePNG();
+            Assert.Equal(Color.Blue.ToArgb(), tu.GetPixel(115, 30).ToArgb());
+            Assert.Equal(0, tu.GetPixel(5, 5).A);
         }
     }
 }
