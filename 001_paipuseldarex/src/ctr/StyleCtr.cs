@@ -118,8 +118,8 @@ namespace paipu_seldarex.ctr
             {
                 ActiveDocument = axFramerControl1.ActiveDocument as Microsoft.Office.Interop.Word.Document;
 
-                Application = ActiveDocument.Application;
-                Selection = Application.Selection;
+                Application = _ActiveDocument.Application;
+                Selection = _Application.Selection;
             }
             catch (Exception exp)
             {
