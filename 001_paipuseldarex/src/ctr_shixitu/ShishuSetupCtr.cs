@@ -171,26 +171,29 @@ namespace paipu_seldarex.ctr_shixitu
 
         private void 前与此同ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (QianXiangtong != null)
+            int sh;
+            // Non-numeric input copies nothing, as set() keeps the previous ruler for it.
+            if (QianXiangtong != null && int.TryParse(shishutextBox.Text.Trim(), out sh))
             {
-                // The text must parse as an integer here, or int.Parse throws.
-                QianXiangtong(this, int.Parse(shishutextBox.Text.Trim()), danweicomboBox.Text.Trim(), chicheckBox.Checked);
+                QianXiangtong(this, sh, danweicomboBox.Text.Trim(), chicheckBox.Checked);
             }
         }
 
         private void 后与此同ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (HouXiangtong != null)
+            int sh;
+            if (HouXiangtong != null && int.TryParse(shishutextBox.Text.Trim(), out sh))
             {
-                HouXiangtong(this, int.Parse(shishutextBox.Text.Trim()), danweicomboBox.Text.Trim(), chicheckBox.Checked);
+                HouXiangtong(this, sh, danweicomboBox.Text.Trim(), chicheckBox.Checked);
             }
         }
 
         private void 全部相同ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (AllXiangtong != null)
+            int sh;
+            if (AllXiangtong != null && int.TryParse(shishutextBox.Text.Trim(), out sh))
             {
-                AllXiangtong(this, int.Parse(shishutextBox.Text.Trim()), danweicomboBox.Text.Trim(), chicheckBox.Checked);
+                AllXiangtong(this, sh, danweicomboBox.Text.Trim(), chicheckBox.Checked);
             }
         }
 
