@@ -39,8 +39,8 @@ namespace paipu_seldarex.ctr_shixitu
         {
             get
             {
-                // Walks up the parent chain on first use and caches the first TabControl found;
-                // while none is found, the walk repeats on every access.
+                // Walks up the parent chain on first use after the panel is set and caches the first
+                // TabControl found; while none is found, the walk repeats on every access.
                 if (zt == null)
                 {
                     tabControl(ShixituPanel);
@@ -91,6 +91,9 @@ namespace paipu_seldarex.ctr_shixitu
         void set()
         {
             TreeAtt t = ShixituPanel.TreeAtt;
+            // A panel set again, or another panel, starts a new list and finds its own TabControl.
+            hideNodes.Clear();
+            zt = null;
             diguiHide(t.BootNodeAtt);
             showList();
             namelabel.Text = ShixituPanel.TreeAtt.Name;
