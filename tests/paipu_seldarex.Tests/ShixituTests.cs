@@ -245,6 +245,13 @@ namespace paipu_seldarex.Tests
             typeof(NodeHideList).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(hide, new object[] { dg, new DataGridViewCellEventArgs(0, 0) });
             Assert.Equal(1, win.bodytabControl.SelectedIndex);
+
+            // 再设一次面板：列表重建而不叠加
+            hide.ShixituPanel = panel;
+            Assert.Equal(2, dg.Rows.Count);
+            Assert.Equal("隐藏节点 2 个", Kongjian<Label>(hide, "shulianglabel").Text);
+            Kongjian<Button>(hide, "allbutton").PerformClick();
+            Assert.Equal("张明,张武", xuan());
             hide.FindForm().Close();
         }
 
@@ -277,6 +284,14 @@ namespace paipu_seldarex.Tests
 
             Kongjian<TextBox>(ctrs[1], "shishutextBox").Text = "7";
             Kongjian<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").ContextMenuStrip.Items["前与此同ToolStripMenuItem"].PerformClick();
+            Assert.Equal("7", Kongjian<TextBox>(ctrs[0], "shishutextBox").Text);
+
+            // 世数空着时，相同的菜单什么也不抄
+            Kongjian<TextBox>(ctrs[1], "shishutextBox").Text = "";
+            foreach (string item in new[] { "前与此同ToolStripMenuItem", "后与此同ToolStripMenuItem", "全部相同ToolStripMenuItem" })
+            {
+                Kongjian<FlowLayoutPanel>(ctrs[1], "flowLayoutPanel1").ContextMenuStrip.Items[item].PerformClick();
+            }
             Assert.Equal("7", Kongjian<TextBox>(ctrs[0], "shishutextBox").Text);
             chuang.Hide();
         }
