@@ -133,6 +133,10 @@ namespace paipu_seldarex.Tests
 
             int del = kg.Columns["delColumn"].Index;
             MouseEventArgs zuo = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            // 行头和左上角（列-1）的点击不做什么
+            Diao(zs, "kaijibasedataGridView_CellMouseDown", kg, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, zuo));
+            Diao(zs, "kaijibasedataGridView_CellMouseDown", kg, new DataGridViewCellMouseEventArgs(-1, -1, 0, 0, zuo));
+            Assert.Equal(2, kg.Rows.Count);
             List<string> msg = Tanchuang(DialogResult.Yes, () => Diao(zs, "kaijibasedataGridView_CellMouseDown", kg, new DataGridViewCellMouseEventArgs(del, 0, 0, 0, zuo)));
             Assert.Equal(new[] { "确实要移除【张文】吗？" }, msg);
             Assert.Equal("张武", zs.Tilizhupu.KaijizuList.Single().Mingzhi);

@@ -480,6 +480,12 @@ namespace paipu_seldarex.ctr_zhupu
 
         private void kaijibasedataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Row headers and the top-left corner come in as column -1.
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
+
             // A left click on the remove column's header removes all ancestors. That is why its
             // header text is blue.
             if (e.RowIndex == -1)
