@@ -24,6 +24,7 @@ namespace paipu_seldarex
         #region 参数
         private LianxiIndex lianxiwin;
         Color oldcolor;
+        Icon oldico;
 
         private IContainer components;
         private MenuStrip menuStrip;
@@ -166,6 +167,8 @@ namespace paipu_seldarex
             ConSer cs = ConSer.conser;
             onlinetoolStripStatusLabel.Text = cs.Inline ? "在线" : "网络已断开，正在连接……";
             cs.Online += new ConSer.oncon(cs_Online);
+            oldcolor = 在线服务ToolStripMenuItem.BackColor;
+            oldico = notifyIcon1.Icon;
 
             var xiangdao = XiangDao.Get();
             xiangdao.MdiParent = this;
@@ -185,8 +188,10 @@ namespace paipu_seldarex
             #region 有新联系
             if (reclianxibackgroundWorker.IsBusy)
             {
+                reclianxibackgroundWorker.CancelAsync();
                 reclianxibackgroundWorker.Dispose();
                 reclianxibackgroundWorker = new BackgroundWorker();
+                reclianxibackgroundWorker.WorkerSupportsCancellation = true;
                 reclianxibackgroundWorker.DoWork += new DoWorkEventHandler(reclianxibackgroundWorker_DoWork);
             }
             reclianxibackgroundWorker.RunWorkerAsync(DicWeiduLianxiBase);
@@ -233,31 +238,39 @@ namespace paipu_seldarex
         private void reclianxibackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             Dictionary<string, List<WcfService_seldarex_i.LianxiBase>> DicWeiduLianxiBase = e.Argument as Dictionary<string, List<WcfService_seldarex_i.LianxiBase>>;
-            在线服务ToolStripMenuItem.Click += new EventHandler(在线服务ToolStripMenuItem_Click);
-            在线服务ToolStripMenuItem.Tag = DicWeiduLianxiBase;
-            oldcolor = 在线服务ToolStripMenuItem.BackColor;
+            // 菜单和托盘图标只在窗口的线程上改
+            Invoke((MethodInvoker)delegate
+            {
+                在线服务ToolStripMenuItem.Click += new EventHandler(在线服务ToolStripMenuItem_Click);
+                在线服务ToolStripMenuItem.Tag = DicWeiduLianxiBase;
+            });
             int jishu = 0;//计数
-            Icon oldico = notifyIcon1.Icon;
             var newico = Properties.Resources.logohuishe;
             while (true)
             {
-                if (DicWeiduLianxiBase.Count == 0)
+                if (DicWeiduLianxiBase.Count == 0 || ((BackgroundWorker)sender).CancellationPending)
                 {
-                    在线服务ToolStripMenuItem.Click -= new EventHandler(在线服务ToolStripMenuItem_Click);
-                    在线服务ToolStripMenuItem.BackColor = oldcolor;
-                    notifyIcon1.Icon = oldico;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        在线服务ToolStripMenuItem.Click -= new EventHandler(在线服务ToolStripMenuItem_Click);
+                        在线服务ToolStripMenuItem.BackColor = oldcolor;
+                        notifyIcon1.Icon = oldico;
+                    });
                     break;
                 }
-                if (jishu % 2 == 0)
+                Invoke((MethodInvoker)delegate
                 {
-                    在线服务ToolStripMenuItem.BackColor = Color.Red;
-                    notifyIcon1.Icon = oldico;
-                }
-                else
-                {
-                    在线服务ToolStripMenuItem.BackColor = Color.Green;
-                    notifyIcon1.Icon = newico;
-                }
+                    if (jishu % 2 == 0)
+                    {
+                        在线服务ToolStripMenuItem.BackColor = Color.Red;
+                        notifyIcon1.Icon = oldico;
+                    }
+                    else
+                    {
+                        在线服务ToolStripMenuItem.BackColor = Color.Green;
+                        notifyIcon1.Icon = newico;
+                    }
+                });
                 jishu++;
                 System.Threading.Thread.Sleep(500);
             }
@@ -645,6 +658,7 @@ namespace paipu_seldarex
             // 
             // reclianxibackgroundWorker
             // 
+            this.reclianxibackgroundWorker.WorkerSupportsCancellation = true;
             this.reclianxibackgroundWorker.DoWork += new DoWorkEventHandler(this.reclianxibackgroundWorker_DoWork);
             // 
             // notifyIcon1

@@ -91,6 +91,10 @@ namespace paipu_seldarex.Tests
 
                 ToolStripMenuItem zaixian = Caidan(ip, "在线服务");
                 System.Drawing.Color yuanse = zaixian.BackColor;
+                // 闪烁只在窗口的线程上改菜单
+                int chuangkouxiancheng = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                bool biedexiancheng = false;
+                zaixian.BackColorChanged += (s, e) => biedexiancheng |= System.Threading.Thread.CurrentThread.ManagedThreadId != chuangkouxiancheng;
                 Action<string[]> lifa = neirong =>
                 {
                     RequestSendLianxi req = new RequestSendLianxi { Requestenum = RequestEnum.SendLianxi, Username = "li", Sessionid = liud.Sessionid };
@@ -121,6 +125,7 @@ namespace paipu_seldarex.Tests
                 win = Application.OpenForms.OfType<LianxiDuihua>().Single(w => w.Username == "li");
                 Assert.Contains(win.LianxiBaseList, m => m.Content == "还有一事");
                 yidu();
+                Assert.False(biedexiancheng);
             }
             finally
             {
