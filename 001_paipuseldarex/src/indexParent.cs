@@ -551,7 +551,6 @@ namespace paipu_seldarex
             this.undoToolStripMenuItem.Image = ((Image)(resources.GetObject("undoToolStripMenuItem.Image")));
             this.undoToolStripMenuItem.ImageTransparentColor = Color.Black;
             this.undoToolStripMenuItem.Name = "undoToolStripMenuItem";
-            this.undoToolStripMenuItem.ShortcutKeys = ((Keys)((Keys.Control | Keys.Z)));
             this.undoToolStripMenuItem.Size = new Size(233, 22);
             this.undoToolStripMenuItem.Text = "族谱体例模板设计(&U)";
             this.undoToolStripMenuItem.Click += new EventHandler(this.undoToolStripMenuItem_Click);
