@@ -42,6 +42,10 @@ namespace paipu_seldarex
 
                 try
                 {
+                    if (pro != null)
+                    {
+                        pro.Abort();
+                    }
                     InstanceContext ic = new InstanceContext(new ConCli());
                     pro = new DuplexChannelFactory<Iser>(ic, "conser");
                     ser = pro.CreateChannel();
