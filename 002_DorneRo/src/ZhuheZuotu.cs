@@ -62,15 +62,17 @@ namespace DorneRo
                     // Shifts a tree so the union's corner maps to (0,0). A tree at (200,0) with
                     // rec at (10,0) moves by (190,0).
                     mm.Translate(t.Location.X - rec.X, t.Location.Y - rec.Y);
+                    HashSet<GraphicsPath> yidong = new HashSet<GraphicsPath>();
                     foreach (KeyValuePair<Pen, GraphicsPath> kvp in tpag.DrawPaths)
                     {                        
                         kvp.Value.Transform(mm);
+                        yidong.Add(kvp.Value);
                         drawPaths.Add(kvp);
                     }
                     foreach (KeyValuePair<Color, GraphicsPath> kvp in tpag.FillPaths)
                     {
-                        // A node's or a text's fill shares its path with the outline moved above.
-                        if (!tpag.DrawPaths.Any(d => d.Value == kvp.Value))
+                        // A node's or a text's fill shares its path with the outline moved above; each path moves once.
+                        if (yidong.Add(kvp.Value))
                         {
                             kvp.Value.Transform(mm);
                         }
