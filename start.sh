@@ -8,7 +8,7 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 sleep 2
 if [ -n "${DISPLAY:-}" ]; then
-  mono 001_paipuseldarex/bin/Debug/net48/paipu_seldarex.exe
+  mono paipu_seldarex/bin/Debug/net48/paipu_seldarex.exe
 else
-  xvfb-run -a mono 001_paipuseldarex/bin/Debug/net48/paipu_seldarex.exe
+  xvfb-run -a mono paipu_seldarex/bin/Debug/net48/paipu_seldarex.exe
 fi
