@@ -142,8 +142,7 @@ namespace WcfService_seldarex_i
         /// <returns></returns>
         public string PostHtlmSM(string url, string JSONData)
         {
-            string sss = JSONData;
-            byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(sss);
+            byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(JSONData);
             //实例化webclient类对象
             string posturl = "http://tsn.baidu.com/text2audio";
             WebClient webclient = new WebClient();
