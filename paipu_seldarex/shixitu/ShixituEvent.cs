@@ -128,8 +128,8 @@ namespace paipu_seldarex.shixitu
             
             // Node data is recomputed before UpSet redraws, so this order matters.
             att.Remove();
-           ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).UpSet();
+           mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.UpSet();
         }
 
         private void Node_Click(object sender, EventArgs e)
@@ -149,8 +149,8 @@ namespace paipu_seldarex.shixitu
             var mainPanel = contextMenuStrip1.SourceControl as TreePanel;
             var att = ((sender as ToolStripMenuItem).Tag) as NodeAtt;
             att.Display = !att.Display;
-            ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).UpSet();
+            mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.UpSet();
         }
 
         private void It_item(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace paipu_seldarex.shixitu
 
             // Copying and then clearing keeps the chart-level settings but none of the current
             // chart's nodes.
-            var treeAtt = ((IShixituPanel)mainPanel).TreeAtt.Copy();           
+            var treeAtt = mainPanel.TreeAtt.Copy();           
             treeAtt.Clear();
             treeAtt.Name = fuben.TreeName;
             var newnodeAtt = att.Copy();
@@ -194,8 +194,8 @@ namespace paipu_seldarex.shixitu
             // itself below runs its setter again.
             att.Display = fuben.Display;
 
-            ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).TreeAtt = ((IShixituPanel)mainPanel).TreeAtt;
+            mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.TreeAtt = mainPanel.TreeAtt;
         }
     }
 }
