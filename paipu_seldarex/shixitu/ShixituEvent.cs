@@ -29,7 +29,7 @@ namespace paipu_seldarex.shixitu
         public void Set()
         {
             ((Control)treePanel).ContextMenuStrip = contextMenuStrip1;
-            ((Control)treePanel).MouseDown += TreePanel_MouseClick;
+            ((Control)treePanel).MouseDown += TreePanel_MouseDown;
             ((Control)treePanel).MouseDoubleClick += TreePanel_MouseDoubleClick;
         }
 
@@ -57,7 +57,7 @@ namespace paipu_seldarex.shixitu
         /// Wired to MouseDown rather than MouseClick, so the menu is rebuilt before the
         /// right-button release shows ContextMenuStrip.
         /// </summary>
-        private void TreePanel_MouseClick(object sender, MouseEventArgs e)
+        private void TreePanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
 
