@@ -28,9 +28,9 @@ namespace paipu_seldarex.shixitu
         /// </summary>
         public void Set()
         {
-            ((Control)treePanel).ContextMenuStrip = contextMenuStrip1;
-            ((Control)treePanel).MouseDown += TreePanel_MouseDown;
-            ((Control)treePanel).MouseDoubleClick += TreePanel_MouseDoubleClick;
+            treePanel.ContextMenuStrip = contextMenuStrip1;
+            treePanel.MouseDown += TreePanel_MouseDown;
+            treePanel.MouseDoubleClick += TreePanel_MouseDoubleClick;
         }
 
         private void TreePanel_MouseDoubleClick(object sender, MouseEventArgs e)
