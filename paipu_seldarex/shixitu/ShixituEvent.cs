@@ -72,8 +72,7 @@ namespace paipu_seldarex.shixitu
                     // Overlapping boxes each add a group of five items, split by a separator.
                     if (contextMenuStrip1.Items.Count > 0)
                     {
-                        var tSeparator = new ToolStripSeparator();
-                        contextMenuStrip1.Items.Add(tSeparator);
+                        contextMenuStrip1.Items.Add(new ToolStripSeparator());
                     }
 
                     var item = new ToolStripMenuItem();
