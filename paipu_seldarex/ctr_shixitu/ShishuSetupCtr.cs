@@ -106,12 +106,12 @@ namespace paipu_seldarex.ctr_shixitu
             // Loads the saved starting generation and unit for the tree's root id, which must
             // parse as a long.
             ConSer conSer = ConSer.conser;
-            RequestShixituShishu requy = new RequestShixituShishu();
-            requy.Sessionid = conSer.userdata.Sessionid;
-            requy.Username = conSer.userdata.username;
-            requy.Requestenum = RequestEnum.GetLastDicLv;
-            requy.Usernameid = long.Parse(TreeAtt.BootNodeAtt.Id);
-            string result = conSer.ReturnGetSerJson(requy);
+            RequestShixituShishu request = new RequestShixituShishu();
+            request.Sessionid = conSer.userdata.Sessionid;
+            request.Username = conSer.userdata.username;
+            request.Requestenum = RequestEnum.GetLastDicLv;
+            request.Usernameid = long.Parse(TreeAtt.BootNodeAtt.Id);
+            string result = conSer.ReturnGetSerJson(request);
             // An empty reply or no rows leaves the inputs unchanged.
             if (string.IsNullOrEmpty(result))
             {

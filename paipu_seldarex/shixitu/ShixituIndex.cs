@@ -81,13 +81,13 @@ namespace paipu_seldarex.shixitu
         public void Zaixian(long usernameid, int leve)
         {
             ConSer conSer = ConSer.conser;
-            RequestShixituData requy = new RequestShixituData();
-            requy.Sessionid = conSer.userdata.Sessionid;
-            requy.Username = conSer.userdata.username;
-            requy.Requestenum = RequestEnum.GetShixituData;
-            requy.Usernameid = usernameid;
-            requy.Leve = leve;
-            DataTable dt = DttoJson.ToDataTable(conSer.ReturnGetSerJson(requy));
+            RequestShixituData request = new RequestShixituData();
+            request.Sessionid = conSer.userdata.Sessionid;
+            request.Username = conSer.userdata.username;
+            request.Requestenum = RequestEnum.GetShixituData;
+            request.Usernameid = usernameid;
+            request.Leve = leve;
+            DataTable dt = DttoJson.ToDataTable(conSer.ReturnGetSerJson(request));
             if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("没有编号为" + usernameid + "的人物！", "世系图");
