@@ -63,7 +63,7 @@ namespace paipu_seldarex.ctr_shixitu
         }
 
         TabControl zt = null;
-        int ns =0;
+        int nodeCount =0;
 
         private List<NodeAtt> hideNodes=new List<NodeAtt>();
 
@@ -160,21 +160,21 @@ namespace paipu_seldarex.ctr_shixitu
 
         int GetNodes(NodeAtt node)
         {
-            // ns is shared by the recursion, so it is reset here and starts at 1 for the node
+            // nodeCount is shared by the recursion, so it is reset here and starts at 1 for the node
             // itself.
-            ns = 0;
-            ns++;
+            nodeCount = 0;
+            nodeCount++;
 
             foreach (NodeAtt n in node.Childs)
             {
                 diguiNodes(n);
             }
-            return ns;
+            return nodeCount;
         }
 
         void diguiNodes(NodeAtt node)
         {
-            ns++;
+            nodeCount++;
 
             // A hidden descendant is counted but its subtree is not; e.g. two children, one hidden
             // with three children of its own, gives 3.
