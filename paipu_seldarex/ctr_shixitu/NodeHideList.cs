@@ -41,11 +41,11 @@ namespace paipu_seldarex.ctr_shixitu
             {
                 // Walks up the parent chain on first use after the panel is set and caches the first
                 // TabControl found; while none is found, the walk repeats on every access.
-                if (zt == null)
+                if (ztab == null)
                 {
                     tabControl(ShixituPanel);
                 }
-                return zt;
+                return ztab;
             }
         }
 
@@ -53,7 +53,7 @@ namespace paipu_seldarex.ctr_shixitu
         {
             if (c is TabControl)
             {
-                zt = c as TabControl;
+                ztab = c as TabControl;
                 return;
             }
             if (c.Parent != null)
@@ -62,7 +62,7 @@ namespace paipu_seldarex.ctr_shixitu
             }
         }
 
-        TabControl zt = null;
+        TabControl ztab = null;
         int nodeCount =0;
 
         private List<NodeAtt> hideNodes=new List<NodeAtt>();
@@ -93,7 +93,7 @@ namespace paipu_seldarex.ctr_shixitu
             TreeAtt t = ShixituPanel.TreeAtt;
             // A panel set again, or another panel, starts a new list and finds its own TabControl.
             hideNodes.Clear();
-            zt = null;
+            ztab = null;
             diguiHide(t.BootNodeAtt);
             showList();
             namelabel.Text = ShixituPanel.TreeAtt.Name;
