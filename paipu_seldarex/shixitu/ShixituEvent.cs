@@ -28,9 +28,9 @@ namespace paipu_seldarex.shixitu
         /// </summary>
         public void Set()
         {
-            ((Control)treePanel).ContextMenuStrip = contextMenuStrip1;
-            ((Control)treePanel).MouseDown += TreePanel_MouseClick;
-            ((Control)treePanel).MouseDoubleClick += TreePanel_MouseDoubleClick;
+            treePanel.ContextMenuStrip = contextMenuStrip1;
+            treePanel.MouseDown += TreePanel_MouseDown;
+            treePanel.MouseDoubleClick += TreePanel_MouseDoubleClick;
         }
 
         private void TreePanel_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -57,7 +57,7 @@ namespace paipu_seldarex.shixitu
         /// Wired to MouseDown rather than MouseClick, so the menu is rebuilt before the
         /// right-button release shows ContextMenuStrip.
         /// </summary>
-        private void TreePanel_MouseClick(object sender, MouseEventArgs e)
+        private void TreePanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
 
@@ -72,8 +72,7 @@ namespace paipu_seldarex.shixitu
                     // Overlapping boxes each add a group of five items, split by a separator.
                     if (contextMenuStrip1.Items.Count > 0)
                     {
-                        var tSeparator = new ToolStripSeparator();
-                        contextMenuStrip1.Items.Add(tSeparator);
+                        contextMenuStrip1.Items.Add(new ToolStripSeparator());
                     }
 
                     var item = new ToolStripMenuItem();
@@ -128,8 +127,8 @@ namespace paipu_seldarex.shixitu
             
             // Node data is recomputed before UpSet redraws, so this order matters.
             att.Remove();
-           ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).UpSet();
+           mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.UpSet();
         }
 
         private void Node_Click(object sender, EventArgs e)
@@ -149,8 +148,8 @@ namespace paipu_seldarex.shixitu
             var mainPanel = contextMenuStrip1.SourceControl as TreePanel;
             var att = ((sender as ToolStripMenuItem).Tag) as NodeAtt;
             att.Display = !att.Display;
-            ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).UpSet();
+            mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.UpSet();
         }
 
         private void It_item(object sender, EventArgs e)
@@ -175,7 +174,7 @@ namespace paipu_seldarex.shixitu
 
             // Copying and then clearing keeps the chart-level settings but none of the current
             // chart's nodes.
-            var treeAtt = ((IShixituPanel)mainPanel).TreeAtt.Copy();           
+            var treeAtt = mainPanel.TreeAtt.Copy();           
             treeAtt.Clear();
             treeAtt.Name = fuben.TreeName;
             var newnodeAtt = att.Copy();
@@ -194,8 +193,8 @@ namespace paipu_seldarex.shixitu
             // itself below runs its setter again.
             att.Display = fuben.Display;
 
-            ((IShixituPanel)mainPanel).TreeAtt.UpdataNodeAtt();
-            ((IShixituPanel)mainPanel).TreeAtt = ((IShixituPanel)mainPanel).TreeAtt;
+            mainPanel.TreeAtt.UpdataNodeAtt();
+            mainPanel.TreeAtt = mainPanel.TreeAtt;
         }
     }
 }
