@@ -465,9 +465,9 @@ namespace paipu_seldarex
             foreach (KaijiZhuBase kb in tilicli.Tilizhupu.KaijizuList)
             {
                 string oushiname = "欧式表_" + kb.Usernameid.ToString();
-                string feeenjiename = "欧式拆分_" + kb.Usernameid.ToString();
-                acc.ExecuteSQLNonquery("SELECT * into " + feeenjiename + " FROM 欧式拆分");
-                acc.ExecuteSQLNonquery("alter table " + feeenjiename + " add constraint id primary key(id)");
+                string fenjiename = "欧式拆分_" + kb.Usernameid.ToString();
+                acc.ExecuteSQLNonquery("SELECT * into " + fenjiename + " FROM 欧式拆分");
+                acc.ExecuteSQLNonquery("alter table " + fenjiename + " add constraint id primary key(id)");
                 // Rows with an empty first column are ignored. Each distinct 世数1, 名1 and 父亲注释1
                 // group is identified by its smallest id.
                 string distinctsql = "select min(id) as cfid, 世数1 from [" + oushiname
@@ -501,7 +501,7 @@ namespace paipu_seldarex
                 // With only one boundary, a single split 1–1 carrying the heading is written.
                 if (haslist.Count == 1)
                 {
-                    string cfsql = "insert into " + feeenjiename + " (startid,endid,isbiaotou,biaotou) ";
+                    string cfsql = "insert into " + fenjiename + " (startid,endid,isbiaotou,biaotou) ";
                     cfsql += "values(1,1," + true.ToString() + ",'" + Getbiaotou(kb, youtoudic[cfrow]).Replace("'", "''") + "')";
                     acc.ExecuteSQLNonquery(cfsql);
                 }
@@ -521,7 +521,7 @@ namespace paipu_seldarex
                                 isbiaotou = true;
                                 biaotout = Getbiaotou(kb, youtoudic[cfrow]);
                             }
-                            string cfsql = "insert into " + feeenjiename + " (startid,endid,isbiaotou,biaotou) ";
+                            string cfsql = "insert into " + fenjiename + " (startid,endid,isbiaotou,biaotou) ";
                             //如果i不是最后一个，拆分就要减一，因为它是下一次循环的结束id
                             cfsql += "values(" + cfrow.ToString() + ","
                                 + (i == haslist.Max() ? i : i - 1).ToString()
