@@ -290,11 +290,11 @@ namespace paipu_seldarex.ctr
 
                     Range rng = Selection.Range;
                     // -1 is wdFieldEmpty, so Word takes the field type from the code text.
-                    object o4 = -1;
-                    object o5 = "XE ";
-                    object o7 = false;
+                    object type0 = -1;
+                    object fieldCode = "XE ";
+                    object keepFormat = false;
 
-                    fs.Add(rng, ref o4, ref o5, ref o7); //添加到光标所在位置 
+                    fs.Add(rng, ref type0, ref fieldCode, ref keepFormat); //添加到光标所在位置 
 
                     // Unit 1 is wdCharacter. The merge field is placed one character back, inside
                     // the index entry, and MoveRight below returns the cursor.
@@ -303,11 +303,11 @@ namespace paipu_seldarex.ctr
 
 
                     Range rng2 = Selection.Range;
-                    object a2 = -1;
-                    object b2 = "MERGEFIELD \"" + lb.Name + "\"";
-                    object c2 = true;
+                    object type2 = -1;
+                    object fieldCode2 = "MERGEFIELD \"" + lb.Name + "\"";
+                    object keepFormat2 = true;
 
-                    fs2.Add(rng2, ref a2, ref b2, ref c2); //添加到光标所在位置 
+                    fs2.Add(rng2, ref type2, ref fieldCode2, ref keepFormat2); //添加到光标所在位置 
 
 
                     Selection.MoveRight(1, 1);
@@ -406,11 +406,11 @@ namespace paipu_seldarex.ctr
 
 
             Range rng1 = Selection.Range;
-            object a1 = -1;
-            object b1 = "MERGEFIELD \"" + lb.Name + "\"";
-            object c1 = true;
+            object type1 = -1;
+            object fieldCode1 = "MERGEFIELD \"" + lb.Name + "\"";
+            object keepFormat1 = true;
 
-            fs1.Add(rng1, ref a1, ref b1, ref c1); //添加到光标所在位置 
+            fs1.Add(rng1, ref type1, ref fieldCode1, ref keepFormat1); //添加到光标所在位置 
 
 
             Selection.MoveRight(1, 1);
