@@ -105,12 +105,12 @@ namespace paipu_seldarex.upzhupupdf
                 this.pdfRect = (CAcroRect)Interaction.CreateObject("AcroExch.Rect", "");
                 // Sizes are page units times zoom, for example 612 x 1.5 = 918. They are cast to
                 // short for the rectangle, so they must stay below 32768.
-                int num = (int)((double)this.pdfPoint.x * zoom);
-                int num2 = (int)((double)this.pdfPoint.y * zoom);
+                int width = (int)((double)this.pdfPoint.x * zoom);
+                int height = (int)((double)this.pdfPoint.y * zoom);
                 this.pdfRect.Left = 0;
-                this.pdfRect.right = (short)num;
+                this.pdfRect.right = (short)width;
                 this.pdfRect.Top = 0;
-                this.pdfRect.bottom = (short)num2;
+                this.pdfRect.bottom = (short)height;
                 clips.BoundRect = this.pdfRect;
                 clips.PdfPage = this.pdfPage;
                 clips.NXOrigin = 0;
@@ -181,21 +181,21 @@ namespace paipu_seldarex.upzhupupdf
             {
                 Directory.CreateDirectory(path);
             }
-            string text = Path.Combine(path, ipage.ToString() + ".jpg");
+            string imgpath = Path.Combine(path, ipage.ToString() + ".jpg");
             try
             {
-                File.Delete(text);
+                File.Delete(imgpath);
             }
             catch (Exception)
             {
             }
             // Saved through a stream: under Mono, Bitmap.Save(path) does not map the backslash path.
-            using (FileStream fs = File.Create(text))
+            using (FileStream fs = File.Create(imgpath))
             {
                 map.Save(fs, format);
             }
             map.Dispose();
-            return text;
+            return imgpath;
         }
         private List<Bitmap> maplist(List<string> mappath)
         {
