@@ -65,8 +65,8 @@ namespace paipu_seldarex {
                 ActiveDocument.MailMerge.DataSource.FirstRecord = 1;
                 ActiveDocument.MailMerge.DataSource.LastRecord = -16;
                 //执行邮件合并    
-                object oMissing2 = false;
-                ActiveDocument.MailMerge.Execute(ref oMissing2);
+                object pause = false;
+                ActiveDocument.MailMerge.Execute(ref pause);
 
             } catch (Exception e) {
                 if (Onpaipujieguo != null) {
