@@ -15,7 +15,7 @@ namespace paipu_seldarex {
         private Selection _Selection;
         private TiliPaipuForCli tilicli;
         private tiliDs_oushi os;
-        private int s;//几人手动确定为几人邮件合并中插入的域
+        private int mingshu;//几人手动确定为几人邮件合并中插入的域
         /// <summary>
         /// 和ActiveDocument的区别是，应为该方法仅由邮件合并后执行，mailneirong执行时用的不是ActiveDocument
         /// 文档是根据上次保存后产生的，每次修改ActiveDocument，都要修改这里的ActiveDocument，否则就会乱
@@ -23,14 +23,14 @@ namespace paipu_seldarex {
         public Document ActiveDocument { get => _ActiveDocument; set => _ActiveDocument = value; }
         public Selection Selection { get => _Selection; set => _Selection = value; }
         /// <summary>
-        /// Setting Tilicli also reads the number of names per record into s. Tilids must be a
+        /// Setting Tilicli also reads the number of names per record into mingshu. Tilids must be a
         /// tiliDs_oushi or the cast throws, so set this before calling InsertBookmark.
         /// </summary>
         public TiliPaipuForCli Tilicli {
             get => tilicli; set {
                 tilicli = value;
                 os = (tiliDs_oushi)Tilicli.Tiliandstyle.Tilidata.Tilids;
-                s = os.Banmian.value;
+                mingshu = os.Banmian.value;
             }
         }
         /// 提是否存在
@@ -64,9 +64,9 @@ namespace paipu_seldarex {
                     int mri = i * Tilicli.XinxiRows + (Tilicli.MingzhiPoint.FirstOrDefault().Y);
                     MingFirst(mri, dr);
                 }
-                // The last name column is 名s, where s comes from Banmian.
-                string ss = "名" + s.ToString();
-                if (!string.IsNullOrEmpty(dr[ss].ToString().Trim())) {
+                // The last name column is 名 followed by mingshu, which comes from Banmian.
+                string lastMing = "名" + mingshu.ToString();
+                if (!string.IsNullOrEmpty(dr[lastMing].ToString().Trim())) {
                     int mri = i * Tilicli.XinxiRows + (Tilicli.MingzhiPoint.LastOrDefault().Y);
                     MingLast(mri, dr);
                 }
@@ -135,10 +135,10 @@ namespace paipu_seldarex {
             ActiveDocument.Tables[1].Rows[mri].Cells[Tilicli.MingzhiPoint.LastOrDefault().X].Select();//选中
             Selection.HomeKey(Unit: WdUnits.wdLine);//行的头部
             if (Isti) {
-                ActiveDocument.Bookmarks.Add("书签" + dr["usernameid" + s.ToString()].ToString().Trim());////////////先创建书签
+                ActiveDocument.Bookmarks.Add("书签" + dr["usernameid" + mingshu.ToString()].ToString().Trim());////////////先创建书签
                 return;
             } else {
-                ActiveDocument.Bookmarks.Add("书签" + dr["upid"+ s.ToString()].ToString().Trim() + "_" + dr["usernameid" + s.ToString()].ToString().Trim());////////////先创建书签
+                ActiveDocument.Bookmarks.Add("书签" + dr["upid"+ mingshu.ToString()].ToString().Trim() + "_" + dr["usernameid" + mingshu.ToString()].ToString().Trim());////////////先创建书签
             }
             ActiveDocument.Tables[1].Rows[mri].Cells[Tilicli.XinxiCols].Select();//选中
             Selection.EndKey(Unit: WdUnits.wdLine);///到每一行的末尾
@@ -150,7 +150,7 @@ namespace paipu_seldarex {
             Selection.TypeText("下接");
             // The target takes the usernameid_upid form of MingFirst's bookmarks, the reverse
             // order of the bookmark added above.
-            Selection.Fields.Add(Selection.Range, Type: WdFieldType.wdFieldEmpty, Text: "PAGEREF  " + "书签" + dr["usernameid" + s.ToString()].ToString() + "_" + dr["upid" + s.ToString()].ToString().Trim() + " \\h ", PreserveFormatting: true);
+            Selection.Fields.Add(Selection.Range, Type: WdFieldType.wdFieldEmpty, Text: "PAGEREF  " + "书签" + dr["usernameid" + mingshu.ToString()].ToString() + "_" + dr["upid" + mingshu.ToString()].ToString().Trim() + " \\h ", PreserveFormatting: true);
             Selection.TypeText("页");
         }
         /// <summary>
