@@ -273,7 +273,7 @@ namespace paipu_seldarex {
             _Selection.InsertBreak(WdBreakType.wdSectionBreakNextPage);
             // Page setup goes through the active window, so a split second pane is closed and
             // print layout is forced first. The same is repeated after the next break.
-            if (((int)app.ActiveWindow.View.SplitSpecial) != ((int)WdSpecialPane.wdPaneNone)) {
+            if (app.ActiveWindow.View.SplitSpecial != WdSpecialPane.wdPaneNone) {
                 app.ActiveWindow.Panes[2].Close();
             }
             if (app.ActiveWindow.ActivePane.View.Type != Microsoft.Office.Interop.Word.WdViewType.wdPrintView) {
@@ -294,7 +294,7 @@ namespace paipu_seldarex {
             //竖版，分节符,连续分节符
             _Selection.InsertBreak(WdBreakType.wdSectionBreakContinuous);
             _Selection.ClearFormatting();//清除格式,仍然设置为原始格式
-            if (((int)app.ActiveWindow.View.SplitSpecial) != ((int)WdSpecialPane.wdPaneNone)) {
+            if (app.ActiveWindow.View.SplitSpecial != WdSpecialPane.wdPaneNone) {
                 app.ActiveWindow.Panes[2].Close();
             }
             if (app.ActiveWindow.ActivePane.View.Type != Microsoft.Office.Interop.Word.WdViewType.wdPrintView) {

@@ -117,7 +117,7 @@ namespace paipu_seldarex
                 //如果策略是递归
                 if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归式)
                 {
-                    tiliDs_digui tli = (object)(this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tilids) as tiliDs_digui;
+                    tiliDs_digui tli = this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tilids as tiliDs_digui;
                     // A Mulus of 0 returns from the whole method, so no later group gets its
                     // insert.
                     if (tli.Mulus.value == 0)
@@ -190,7 +190,7 @@ namespace paipu_seldarex
             // to.Banmian depends on it.
             if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.欧式)
             {
-                this.to = (object)(this.tilicli.Tiliandstyle.Tilidata.Tilids) as tiliDs_oushi;
+                this.to = this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi;
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace paipu_seldarex
                         // With Geshi 2 the next page starts one generation earlier, so each page's
                         // last generation repeats as the next page's first. If Tilids is not
                         // tiliDs_oushi, the exception is swallowed and pages do not overlap.
-                        if (((object)this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi).Geshi.value == 2)
+                        if ((this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi).Geshi.value == 2)
                         {
                             startshishu--;
                         }

@@ -235,7 +235,7 @@ namespace paipu_seldarex.ctr_zhupu
                 KaijiZhuBase kaijibase = new KaijiZhuBase();
                 // The id field must hold an Int32 for this unboxing to succeed. usernameid is
                 // parsed from text instead, so any numeric type works there.
-                kaijibase.Baseid = (long)(int)item["id"];
+                kaijibase.Baseid = (int)item["id"];
                 kaijibase.Dingyishishu = (int)item["dingyishishu"];
                 kaijibase.Fuqin = item["fuqin"].ToString();
                 kaijibase.Mingzhi = item["mingzhi"].ToString();

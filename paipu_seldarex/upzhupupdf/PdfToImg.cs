@@ -105,8 +105,8 @@ namespace paipu_seldarex.upzhupupdf
                 this.pdfRect = (CAcroRect)Interaction.CreateObject("AcroExch.Rect", "");
                 // Sizes are page units times zoom, for example 612 x 1.5 = 918. They are cast to
                 // short for the rectangle, so they must stay below 32768.
-                int width = (int)((double)this.pdfPoint.x * zoom);
-                int height = (int)((double)this.pdfPoint.y * zoom);
+                int width = (int)(this.pdfPoint.x * zoom);
+                int height = (int)(this.pdfPoint.y * zoom);
                 this.pdfRect.Left = 0;
                 this.pdfRect.right = (short)width;
                 this.pdfRect.Top = 0;
@@ -116,7 +116,7 @@ namespace paipu_seldarex.upzhupupdf
                 clips.NXOrigin = 0;
                 clips.NYOrigin = 0;
                 // The zoom is given in percent, so 1.5 becomes 150.
-                clips.NZoom = (short)((double)100 * zoom);
+                clips.NZoom = (short)(100 * zoom);
                 // The copy runs on its own STA thread, because Windows Forms clipboard access
                 // requires STA. Join blocks until Remap holds this page.
                 Thread thread = new Thread(new ThreadStart(clips.Copy2Clipboard));
@@ -145,10 +145,10 @@ namespace paipu_seldarex.upzhupupdf
             try
             {
                 this.pdfDoc.Close();
-                if (this.pdfPoint != null) Marshal.ReleaseComObject((object)this.pdfPoint);
-                if (this.pdfRect != null) Marshal.ReleaseComObject((object)this.pdfRect);
-                if (this.pdfPage != null) Marshal.ReleaseComObject((object)this.pdfPage);
-                Marshal.ReleaseComObject((object)this.pdfDoc);
+                if (this.pdfPoint != null) Marshal.ReleaseComObject(this.pdfPoint);
+                if (this.pdfRect != null) Marshal.ReleaseComObject(this.pdfRect);
+                if (this.pdfPage != null) Marshal.ReleaseComObject(this.pdfPage);
+                Marshal.ReleaseComObject(this.pdfDoc);
             }
             catch (Exception)
             {
