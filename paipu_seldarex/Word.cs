@@ -306,7 +306,7 @@ namespace paipu_seldarex {
             _Selection.PageSetup.TextColumns.LineBetween = -1;
             // Column width matches the 1.46 cm used to compute cols, and spacing is zero, so that
             // count fits the text width.
-            _Selection.PageSetup.TextColumns.Width = app.CentimetersToPoints(1.46f);//每个字的间距
+            _Selection.PageSetup.TextColumns.Width = app.CentimetersToPoints(zidaikuan);//每个字的间距
             _Selection.PageSetup.TextColumns.Spacing = app.CentimetersToPoints(0);//每个字的间距
 
             // \z "2052" is the Chinese (PRC) language id.

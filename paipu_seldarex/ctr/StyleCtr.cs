@@ -289,28 +289,28 @@ namespace paipu_seldarex.ctr
                     Fields fs = Selection.Fields;
 
                     Range rng = Selection.Range;
-                    // -1 is wdFieldEmpty, so Word takes the field type from the code text.
-                    object type0 = -1;
+                    // wdFieldEmpty lets Word take the field type from the code text.
+                    object type0 = WdFieldType.wdFieldEmpty;
                     object fieldCode = "XE ";
                     object keepFormat = false;
 
                     fs.Add(rng, ref type0, ref fieldCode, ref keepFormat); //添加到光标所在位置 
 
-                    // Unit 1 is wdCharacter. The merge field is placed one character back, inside
+                    // The merge field is placed one character back, inside
                     // the index entry, and MoveRight below returns the cursor.
-                    Selection.MoveLeft(1, 1);
+                    Selection.MoveLeft(WdUnits.wdCharacter, 1);
                     Fields fs2 = Selection.Fields;
 
 
                     Range rng2 = Selection.Range;
-                    object type2 = -1;
+                    object type2 = WdFieldType.wdFieldEmpty;
                     object fieldCode2 = "MERGEFIELD \"" + lb.Name + "\"";
                     object keepFormat2 = true;
 
                     fs2.Add(rng2, ref type2, ref fieldCode2, ref keepFormat2); //添加到光标所在位置 
 
 
-                    Selection.MoveRight(1, 1);
+                    Selection.MoveRight(WdUnits.wdCharacter, 1);
                 }
 
             }
@@ -406,14 +406,14 @@ namespace paipu_seldarex.ctr
 
 
             Range rng1 = Selection.Range;
-            object type1 = -1;
+            object type1 = WdFieldType.wdFieldEmpty;
             object fieldCode1 = "MERGEFIELD \"" + lb.Name + "\"";
             object keepFormat1 = true;
 
             fs1.Add(rng1, ref type1, ref fieldCode1, ref keepFormat1); //添加到光标所在位置 
 
 
-            Selection.MoveRight(1, 1);
+            Selection.MoveRight(WdUnits.wdCharacter, 1);
         }
 
         private void 作为交叉引用页码ToolStripMenuItem_Click(object sender, EventArgs e)
