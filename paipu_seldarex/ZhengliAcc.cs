@@ -274,13 +274,13 @@ namespace paipu_seldarex
         {
             try
             {
-                AccZhiduanClass azc = new AccZhiduanClass();
+                AccZhiduanClass acczhiduan = new AccZhiduanClass();
                 int banmian = to.Banmian.value;// 面数
-                azc.SetOushiZhiduan(banmian);
+                acczhiduan.SetOushiZhiduan(banmian);
                 string strsql = string.Empty;
                 // The column list depends on Banmian, so the table shape changes with the number
                 // of generations per page.
-                strsql = "create table " + tableName + " (id autoincrement(1,1) primary key, " + azc.GetChAndType() + ")";
+                strsql = "create table " + tableName + " (id autoincrement(1,1) primary key, " + acczhiduan.GetChAndType() + ")";
                 acc.ExecuteSQLNonquery(strsql);
             }
             catch (Exception ex)
@@ -310,9 +310,9 @@ namespace paipu_seldarex
             {
                 string tabname = "digui_down_" + kb.Usernameid.ToString();
                 List<string> ylist = new List<string>();
-                AccZhiduanClass azc = new AccZhiduanClass();
-                azc.ClearZhiduan();
-                foreach (Zhiduan zd in azc.Zhiduanlist)
+                AccZhiduanClass acczhiduan = new AccZhiduanClass();
+                acczhiduan.ClearZhiduan();
+                foreach (Zhiduan zd in acczhiduan.Zhiduanlist)
                 {
                     ylist.Add("s." + zd.Index);
                 }
@@ -387,8 +387,8 @@ namespace paipu_seldarex
         protected void InsertOushi(DataTable dt, string oushiname, KaijiZhuBase kb, int starshishu, int endshishu)
         {
             string hebiname = "欧式合并_" + kb.Usernameid.ToString();
-            AccZhiduanClass azc = new AccZhiduanClass();
-            azc.SetOushiZhiduan(to.Banmian.value);
+            AccZhiduanClass acczhiduan = new AccZhiduanClass();
+            acczhiduan.SetOushiZhiduan(to.Banmian.value);
             //使用dao创建快速添加记录
             Microsoft.Office.Interop.Access.Dao._DBEngine daoDBEngine = new Microsoft.Office.Interop.Access.Dao.DBEngine();
             Microsoft.Office.Interop.Access.Dao.Database db;
