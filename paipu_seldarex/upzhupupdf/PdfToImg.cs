@@ -214,7 +214,6 @@ namespace paipu_seldarex.upzhupupdf
                 stream.Seek(0L, SeekOrigin.Begin);
                 try
                 {
-                    new MemoryStream(array);
                     // Copying into a new Bitmap detaches it from the stream that is closed below.
                     using (Bitmap yuan = new Bitmap(stream))
                     {
