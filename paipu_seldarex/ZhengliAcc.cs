@@ -112,7 +112,7 @@ namespace paipu_seldarex
 
                 //整理数据
                 string strsql = string.Empty;
-                string jibiesql = "整理表_" + dr["usernameid"].ToString();
+                string zhenglibiao = "整理表_" + dr["usernameid"].ToString();
                 string digui_down = "digui_down_" + dr["usernameid"].ToString();
                 //如果策略是递归
                 if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归式)
@@ -131,7 +131,7 @@ namespace paipu_seldarex
                     int endshishu = starshishu + tli.Mulus.value - 1;
                     strsql = "insert into " + zhengliname + " (zhengliid,usernameid,biaoti,jibie)";
                     strsql += " SELECT b.id, b.usernameid, (世数+名+'公世谱传志_'+迁址), a.shishuint + 1 - " + starshishu.ToString();
-                    strsql += " FROM " + digui_down + " as a  " + "inner join " + jibiesql + " as b ";
+                    strsql += " FROM " + digui_down + " as a  " + "inner join " + zhenglibiao + " as b ";
                     strsql += " on b.usernameid=a.usernameid ";
                     strsql += " where a.shishuint >= " + starshishu.ToString() + " and a.shishuint <= " + endshishu.ToString();
                     strsql += " and a.paixu <> '' and b.名<>''";
@@ -143,9 +143,9 @@ namespace paipu_seldarex
                     strsql = "insert into " + zhengliname + " (zhengliid,usernameid,biaoti)";
                     strsql += " SELECT min(m.id),b.usernameid,(b.世数+b.名+'公世谱传志_'+b.迁址)"
                             + " FROM (" + digui_down + " as a"
-                            + " inner join " + jibiesql + " as m "
+                            + " inner join " + zhenglibiao + " as m "
                             + " on m.usernameid=a.usernameid)"
-                            + " left outer join " + jibiesql + " as b";
+                            + " left outer join " + zhenglibiao + " as b";
                     strsql += " on b.usernameid=a.upusernameid";
                     // mod 5 = 1 keeps generations 1, 6, 11 and so on. Grouping by parent gives one
                     // title per parent in such a generation, with zhengliid the smallest id of its
