@@ -136,14 +136,14 @@ namespace paipu_seldarex {
         /// </summary>
         private void DiguiHunheBiaoti(Document _ActiveDocument, Selection _Selection, PaipuJieguo pj) {
             //首先建立标题表
-            string bersql = $"select * from biaoti_diguiHunhe_{pj.Kb.Usernameid} order by id desc";
+            string biaotisql = $"select * from biaoti_diguiHunhe_{pj.Kb.Usernameid} order by id desc";
             // Headings are read highest id first. Each inserted row pushes every row below it
             // down, so the computed indexes stay right only while a larger id never sits above a
             // smaller one in the table.
             AccessDb access = new AccessDb(tilicli.Accpath);
-            DataTable bertbl = access.SelectToDataTable(bersql);
+            DataTable biaotitbl = access.SelectToDataTable(biaotisql);
             access.Close();
-            foreach (DataRow r in bertbl.Rows) {
+            foreach (DataRow r in biaotitbl.Rows) {
                 // Each record takes XinxiRows table rows, so record zhengliid 3 with XinxiRows 4
                 // starts at row (3-1)*4+1 = 9, and the heading goes above it.
                 int tableRowIndex =(int.Parse(r["zhengliid"].ToString()) - 1) * tilicli.XinxiRows + 1;
