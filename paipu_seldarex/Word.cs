@@ -253,9 +253,9 @@ namespace paipu_seldarex {
         /// <summary>
         /// 设置索引
         /// </summary>
-        private static void setSuoyin(Document _ActiveDocument, Selection _Selection, string p = "S") {
-            // Appends a new section holding an index of XE entries. p "S" gives the stroke-order
-            // heading, and any other value gives the pinyin heading. p is also written into the
+        private static void setSuoyin(Document _ActiveDocument, Selection _Selection, string paixu = "S") {
+            // Appends a new section holding an index of XE entries. paixu "S" gives the stroke-order
+            // heading, and any other value gives the pinyin heading. paixu is also written into the
             // field's \o switch.
             Microsoft.Office.Interop.Word.Application app = _ActiveDocument.Application;
             float ActivedocumentWidth = _ActiveDocument.PageSetup.PageWidth;//word中页面宽度
@@ -283,7 +283,7 @@ namespace paipu_seldarex {
             _Selection.PageSetup.TextColumns.SetCount(1);
             string fuhao = "拼音索引表";
             string shuoming = "说明：本索引表按名字的拼音顺序进行排序；每个名字后面的数字表示该名字所在的页码。如果一个名字的后面，有多个页码，就表示该名字有多个重名！";
-            if (p == "S") {
+            if (paixu == "S") {
                 fuhao = "笔划索引表";
                 shuoming = "说明：本索引表按名字的笔划顺序进行排序；每个名字后面的数字表示该名字所在的页码。如果一个名字的后面，有多个页码，就表示该名字有多个重名！";
             }
@@ -311,7 +311,7 @@ namespace paipu_seldarex {
 
             // \z "2052" is the Chinese (PRC) language id.
             _Selection.Fields.Add(_Selection.Range, Type: WdFieldType.wdFieldEmpty,
-                Text: "INDEX \\o \"" + p + "\" \\z \"2052\" \\h \"A\" \\e \"\"", PreserveFormatting: true);
+                Text: "INDEX \\o \"" + paixu + "\" \\z \"2052\" \\h \"A\" \\e \"\"", PreserveFormatting: true);
         }
         /// <summary>
         /// 合并word文件,合并只有从  MailMerge.Application 创建的，才有很多属性如PageSetup，创建能合并包括，已经有内容的，没有内容的文档都可以。FullWordname=null 时输出到第一个被合并文档所在目录，名为“它的文档名_合并”，也可以指定文件名
