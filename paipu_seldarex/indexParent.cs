@@ -219,7 +219,7 @@ namespace paipu_seldarex
             fm.Show();
 
         }
-        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 开通网谱ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UpfileForm uf = new UpfileForm
             {
@@ -733,7 +733,7 @@ namespace paipu_seldarex
             this.开通网谱ToolStripMenuItem.Name = "开通网谱ToolStripMenuItem";
             this.开通网谱ToolStripMenuItem.Size = new Size(180, 22);
             this.开通网谱ToolStripMenuItem.Text = "开通网谱";
-            this.开通网谱ToolStripMenuItem.Click += new EventHandler(this.saveToolStripMenuItem_Click);
+            this.开通网谱ToolStripMenuItem.Click += new EventHandler(this.开通网谱ToolStripMenuItem_Click);
             // 
             // indexParent
             // 
