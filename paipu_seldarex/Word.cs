@@ -65,8 +65,8 @@ namespace paipu_seldarex {
                 ActiveDocument.MailMerge.DataSource.FirstRecord = 1;
                 ActiveDocument.MailMerge.DataSource.LastRecord = -16;
                 //执行邮件合并    
-                object oMissing2 = false;
-                ActiveDocument.MailMerge.Execute(ref oMissing2);
+                object pause = false;
+                ActiveDocument.MailMerge.Execute(ref pause);
 
             } catch (Exception e) {
                 if (Onpaipujieguo != null) {
@@ -136,14 +136,14 @@ namespace paipu_seldarex {
         /// </summary>
         private void DiguiHunheBiaoti(Document _ActiveDocument, Selection _Selection, PaipuJieguo pj) {
             //首先建立标题表
-            string bersql = $"select * from biaoti_diguiHunhe_{pj.Kb.Usernameid} order by id desc";
+            string biaotisql = $"select * from biaoti_diguiHunhe_{pj.Kb.Usernameid} order by id desc";
             // Headings are read highest id first. Each inserted row pushes every row below it
             // down, so the computed indexes stay right only while a larger id never sits above a
             // smaller one in the table.
             AccessDb access = new AccessDb(tilicli.Accpath);
-            DataTable bertbl = access.SelectToDataTable(bersql);
+            DataTable biaotitbl = access.SelectToDataTable(biaotisql);
             access.Close();
-            foreach (DataRow r in bertbl.Rows) {
+            foreach (DataRow r in biaotitbl.Rows) {
                 // Each record takes XinxiRows table rows, so record zhengliid 3 with XinxiRows 4
                 // starts at row (3-1)*4+1 = 9, and the heading goes above it.
                 int tableRowIndex =(int.Parse(r["zhengliid"].ToString()) - 1) * tilicli.XinxiRows + 1;
@@ -253,9 +253,9 @@ namespace paipu_seldarex {
         /// <summary>
         /// 设置索引
         /// </summary>
-        private static void setSuoyin(Document _ActiveDocument, Selection _Selection, string p = "S") {
-            // Appends a new section holding an index of XE entries. p "S" gives the stroke-order
-            // heading, and any other value gives the pinyin heading. p is also written into the
+        private static void setSuoyin(Document _ActiveDocument, Selection _Selection, string paixu = "S") {
+            // Appends a new section holding an index of XE entries. paixu "S" gives the stroke-order
+            // heading, and any other value gives the pinyin heading. paixu is also written into the
             // field's \o switch.
             Microsoft.Office.Interop.Word.Application app = _ActiveDocument.Application;
             float ActivedocumentWidth = _ActiveDocument.PageSetup.PageWidth;//word中页面宽度
@@ -273,7 +273,7 @@ namespace paipu_seldarex {
             _Selection.InsertBreak(WdBreakType.wdSectionBreakNextPage);
             // Page setup goes through the active window, so a split second pane is closed and
             // print layout is forced first. The same is repeated after the next break.
-            if (((int)app.ActiveWindow.View.SplitSpecial) != ((int)WdSpecialPane.wdPaneNone)) {
+            if (app.ActiveWindow.View.SplitSpecial != WdSpecialPane.wdPaneNone) {
                 app.ActiveWindow.Panes[2].Close();
             }
             if (app.ActiveWindow.ActivePane.View.Type != Microsoft.Office.Interop.Word.WdViewType.wdPrintView) {
@@ -283,7 +283,7 @@ namespace paipu_seldarex {
             _Selection.PageSetup.TextColumns.SetCount(1);
             string fuhao = "拼音索引表";
             string shuoming = "说明：本索引表按名字的拼音顺序进行排序；每个名字后面的数字表示该名字所在的页码。如果一个名字的后面，有多个页码，就表示该名字有多个重名！";
-            if (p == "S") {
+            if (paixu == "S") {
                 fuhao = "笔划索引表";
                 shuoming = "说明：本索引表按名字的笔划顺序进行排序；每个名字后面的数字表示该名字所在的页码。如果一个名字的后面，有多个页码，就表示该名字有多个重名！";
             }
@@ -294,7 +294,7 @@ namespace paipu_seldarex {
             //竖版，分节符,连续分节符
             _Selection.InsertBreak(WdBreakType.wdSectionBreakContinuous);
             _Selection.ClearFormatting();//清除格式,仍然设置为原始格式
-            if (((int)app.ActiveWindow.View.SplitSpecial) != ((int)WdSpecialPane.wdPaneNone)) {
+            if (app.ActiveWindow.View.SplitSpecial != WdSpecialPane.wdPaneNone) {
                 app.ActiveWindow.Panes[2].Close();
             }
             if (app.ActiveWindow.ActivePane.View.Type != Microsoft.Office.Interop.Word.WdViewType.wdPrintView) {
@@ -306,12 +306,12 @@ namespace paipu_seldarex {
             _Selection.PageSetup.TextColumns.LineBetween = -1;
             // Column width matches the 1.46 cm used to compute cols, and spacing is zero, so that
             // count fits the text width.
-            _Selection.PageSetup.TextColumns.Width = app.CentimetersToPoints(1.46f);//每个字的间距
+            _Selection.PageSetup.TextColumns.Width = app.CentimetersToPoints(zidaikuan);//每个字的间距
             _Selection.PageSetup.TextColumns.Spacing = app.CentimetersToPoints(0);//每个字的间距
 
             // \z "2052" is the Chinese (PRC) language id.
             _Selection.Fields.Add(_Selection.Range, Type: WdFieldType.wdFieldEmpty,
-                Text: "INDEX \\o \"" + p + "\" \\z \"2052\" \\h \"A\" \\e \"\"", PreserveFormatting: true);
+                Text: "INDEX \\o \"" + paixu + "\" \\z \"2052\" \\h \"A\" \\e \"\"", PreserveFormatting: true);
         }
         /// <summary>
         /// 合并word文件,合并只有从  MailMerge.Application 创建的，才有很多属性如PageSetup，创建能合并包括，已经有内容的，没有内容的文档都可以。FullWordname=null 时输出到第一个被合并文档所在目录，名为“它的文档名_合并”，也可以指定文件名

@@ -112,12 +112,12 @@ namespace paipu_seldarex
 
                 //整理数据
                 string strsql = string.Empty;
-                string jibiesql = "整理表_" + dr["usernameid"].ToString();
+                string zhenglibiao = "整理表_" + dr["usernameid"].ToString();
                 string digui_down = "digui_down_" + dr["usernameid"].ToString();
                 //如果策略是递归
                 if (this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tili == TiliEnum.递归式)
                 {
-                    tiliDs_digui tli = (object)(this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tilids) as tiliDs_digui;
+                    tiliDs_digui tli = this.Tilipaipuforcli.Tiliandstyle.Tilidata.Tilids as tiliDs_digui;
                     // A Mulus of 0 returns from the whole method, so no later group gets its
                     // insert.
                     if (tli.Mulus.value == 0)
@@ -131,7 +131,7 @@ namespace paipu_seldarex
                     int endshishu = starshishu + tli.Mulus.value - 1;
                     strsql = "insert into " + zhengliname + " (zhengliid,usernameid,biaoti,jibie)";
                     strsql += " SELECT b.id, b.usernameid, (世数+名+'公世谱传志_'+迁址), a.shishuint + 1 - " + starshishu.ToString();
-                    strsql += " FROM " + digui_down + " as a  " + "inner join " + jibiesql + " as b ";
+                    strsql += " FROM " + digui_down + " as a  " + "inner join " + zhenglibiao + " as b ";
                     strsql += " on b.usernameid=a.usernameid ";
                     strsql += " where a.shishuint >= " + starshishu.ToString() + " and a.shishuint <= " + endshishu.ToString();
                     strsql += " and a.paixu <> '' and b.名<>''";
@@ -143,9 +143,9 @@ namespace paipu_seldarex
                     strsql = "insert into " + zhengliname + " (zhengliid,usernameid,biaoti)";
                     strsql += " SELECT min(m.id),b.usernameid,(b.世数+b.名+'公世谱传志_'+b.迁址)"
                             + " FROM (" + digui_down + " as a"
-                            + " inner join " + jibiesql + " as m "
+                            + " inner join " + zhenglibiao + " as m "
                             + " on m.usernameid=a.usernameid)"
-                            + " left outer join " + jibiesql + " as b";
+                            + " left outer join " + zhenglibiao + " as b";
                     strsql += " on b.usernameid=a.upusernameid";
                     // mod 5 = 1 keeps generations 1, 6, 11 and so on. Grouping by parent gives one
                     // title per parent in such a generation, with zhengliid the smallest id of its
@@ -190,7 +190,7 @@ namespace paipu_seldarex
             // to.Banmian depends on it.
             if (tilicli.Tiliandstyle.Tilidata.Tili == TiliEnum.欧式)
             {
-                this.to = (object)(this.tilicli.Tiliandstyle.Tilidata.Tilids) as tiliDs_oushi;
+                this.to = this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi;
             }
         }
         /// <summary>
@@ -274,13 +274,13 @@ namespace paipu_seldarex
         {
             try
             {
-                AccZhiduanClass azc = new AccZhiduanClass();
+                AccZhiduanClass acczhiduan = new AccZhiduanClass();
                 int banmian = to.Banmian.value;// 面数
-                azc.SetOushiZhiduan(banmian);
+                acczhiduan.SetOushiZhiduan(banmian);
                 string strsql = string.Empty;
                 // The column list depends on Banmian, so the table shape changes with the number
                 // of generations per page.
-                strsql = "create table " + tableName + " (id autoincrement(1,1) primary key, " + azc.GetChAndType() + ")";
+                strsql = "create table " + tableName + " (id autoincrement(1,1) primary key, " + acczhiduan.GetChAndType() + ")";
                 acc.ExecuteSQLNonquery(strsql);
             }
             catch (Exception ex)
@@ -310,9 +310,9 @@ namespace paipu_seldarex
             {
                 string tabname = "digui_down_" + kb.Usernameid.ToString();
                 List<string> ylist = new List<string>();
-                AccZhiduanClass azc = new AccZhiduanClass();
-                azc.ClearZhiduan();
-                foreach (Zhiduan zd in azc.Zhiduanlist)
+                AccZhiduanClass acczhiduan = new AccZhiduanClass();
+                acczhiduan.ClearZhiduan();
+                foreach (Zhiduan zd in acczhiduan.Zhiduanlist)
                 {
                     ylist.Add("s." + zd.Index);
                 }
@@ -368,7 +368,7 @@ namespace paipu_seldarex
                         // With Geshi 2 the next page starts one generation earlier, so each page's
                         // last generation repeats as the next page's first. If Tilids is not
                         // tiliDs_oushi, the exception is swallowed and pages do not overlap.
-                        if (((object)this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi).Geshi.value == 2)
+                        if ((this.tilicli.Tiliandstyle.Tilidata.Tilids as tiliDs_oushi).Geshi.value == 2)
                         {
                             startshishu--;
                         }
@@ -387,8 +387,8 @@ namespace paipu_seldarex
         protected void InsertOushi(DataTable dt, string oushiname, KaijiZhuBase kb, int starshishu, int endshishu)
         {
             string hebiname = "欧式合并_" + kb.Usernameid.ToString();
-            AccZhiduanClass azc = new AccZhiduanClass();
-            azc.SetOushiZhiduan(to.Banmian.value);
+            AccZhiduanClass acczhiduan = new AccZhiduanClass();
+            acczhiduan.SetOushiZhiduan(to.Banmian.value);
             //使用dao创建快速添加记录
             Microsoft.Office.Interop.Access.Dao._DBEngine daoDBEngine = new Microsoft.Office.Interop.Access.Dao.DBEngine();
             Microsoft.Office.Interop.Access.Dao.Database db;
@@ -465,9 +465,9 @@ namespace paipu_seldarex
             foreach (KaijiZhuBase kb in tilicli.Tilizhupu.KaijizuList)
             {
                 string oushiname = "欧式表_" + kb.Usernameid.ToString();
-                string feeenjiename = "欧式拆分_" + kb.Usernameid.ToString();
-                acc.ExecuteSQLNonquery("SELECT * into " + feeenjiename + " FROM 欧式拆分");
-                acc.ExecuteSQLNonquery("alter table " + feeenjiename + " add constraint id primary key(id)");
+                string fenjiename = "欧式拆分_" + kb.Usernameid.ToString();
+                acc.ExecuteSQLNonquery("SELECT * into " + fenjiename + " FROM 欧式拆分");
+                acc.ExecuteSQLNonquery("alter table " + fenjiename + " add constraint id primary key(id)");
                 // Rows with an empty first column are ignored. Each distinct 世数1, 名1 and 父亲注释1
                 // group is identified by its smallest id.
                 string distinctsql = "select min(id) as cfid, 世数1 from [" + oushiname
@@ -501,7 +501,7 @@ namespace paipu_seldarex
                 // With only one boundary, a single split 1–1 carrying the heading is written.
                 if (haslist.Count == 1)
                 {
-                    string cfsql = "insert into " + feeenjiename + " (startid,endid,isbiaotou,biaotou) ";
+                    string cfsql = "insert into " + fenjiename + " (startid,endid,isbiaotou,biaotou) ";
                     cfsql += "values(1,1," + true.ToString() + ",'" + Getbiaotou(kb, youtoudic[cfrow]).Replace("'", "''") + "')";
                     acc.ExecuteSQLNonquery(cfsql);
                 }
@@ -521,7 +521,7 @@ namespace paipu_seldarex
                                 isbiaotou = true;
                                 biaotout = Getbiaotou(kb, youtoudic[cfrow]);
                             }
-                            string cfsql = "insert into " + feeenjiename + " (startid,endid,isbiaotou,biaotou) ";
+                            string cfsql = "insert into " + fenjiename + " (startid,endid,isbiaotou,biaotou) ";
                             //如果i不是最后一个，拆分就要减一，因为它是下一次循环的结束id
                             cfsql += "values(" + cfrow.ToString() + ","
                                 + (i == haslist.Max() ? i : i - 1).ToString()

@@ -105,18 +105,18 @@ namespace paipu_seldarex.upzhupupdf
                 this.pdfRect = (CAcroRect)Interaction.CreateObject("AcroExch.Rect", "");
                 // Sizes are page units times zoom, for example 612 x 1.5 = 918. They are cast to
                 // short for the rectangle, so they must stay below 32768.
-                int num = (int)((double)this.pdfPoint.x * zoom);
-                int num2 = (int)((double)this.pdfPoint.y * zoom);
+                int width = (int)(this.pdfPoint.x * zoom);
+                int height = (int)(this.pdfPoint.y * zoom);
                 this.pdfRect.Left = 0;
-                this.pdfRect.right = (short)num;
+                this.pdfRect.right = (short)width;
                 this.pdfRect.Top = 0;
-                this.pdfRect.bottom = (short)num2;
+                this.pdfRect.bottom = (short)height;
                 clips.BoundRect = this.pdfRect;
                 clips.PdfPage = this.pdfPage;
                 clips.NXOrigin = 0;
                 clips.NYOrigin = 0;
                 // The zoom is given in percent, so 1.5 becomes 150.
-                clips.NZoom = (short)((double)100 * zoom);
+                clips.NZoom = (short)(100 * zoom);
                 // The copy runs on its own STA thread, because Windows Forms clipboard access
                 // requires STA. Join blocks until Remap holds this page.
                 Thread thread = new Thread(new ThreadStart(clips.Copy2Clipboard));
@@ -145,10 +145,10 @@ namespace paipu_seldarex.upzhupupdf
             try
             {
                 this.pdfDoc.Close();
-                if (this.pdfPoint != null) Marshal.ReleaseComObject((object)this.pdfPoint);
-                if (this.pdfRect != null) Marshal.ReleaseComObject((object)this.pdfRect);
-                if (this.pdfPage != null) Marshal.ReleaseComObject((object)this.pdfPage);
-                Marshal.ReleaseComObject((object)this.pdfDoc);
+                if (this.pdfPoint != null) Marshal.ReleaseComObject(this.pdfPoint);
+                if (this.pdfRect != null) Marshal.ReleaseComObject(this.pdfRect);
+                if (this.pdfPage != null) Marshal.ReleaseComObject(this.pdfPage);
+                Marshal.ReleaseComObject(this.pdfDoc);
             }
             catch (Exception)
             {
@@ -181,21 +181,21 @@ namespace paipu_seldarex.upzhupupdf
             {
                 Directory.CreateDirectory(path);
             }
-            string text = Path.Combine(path, ipage.ToString() + ".jpg");
+            string imgpath = Path.Combine(path, ipage.ToString() + ".jpg");
             try
             {
-                File.Delete(text);
+                File.Delete(imgpath);
             }
             catch (Exception)
             {
             }
             // Saved through a stream: under Mono, Bitmap.Save(path) does not map the backslash path.
-            using (FileStream fs = File.Create(text))
+            using (FileStream fs = File.Create(imgpath))
             {
                 map.Save(fs, format);
             }
             map.Dispose();
-            return text;
+            return imgpath;
         }
         private List<Bitmap> maplist(List<string> mappath)
         {
@@ -214,7 +214,6 @@ namespace paipu_seldarex.upzhupupdf
                 stream.Seek(0L, SeekOrigin.Begin);
                 try
                 {
-                    new MemoryStream(array);
                     // Copying into a new Bitmap detaches it from the stream that is closed below.
                     using (Bitmap yuan = new Bitmap(stream))
                     {
