@@ -55,10 +55,10 @@ namespace DorneRo
             // (55,25).
             foreach (Point po in this.LineAtt.Points)
             {
-                Point pooo = new Point();
-                pooo.X= this.LineAtt.Location.X + po.X;
-                pooo.Y = this.LineAtt.Location.Y + po.Y;
-                points.Add(pooo);
+                Point point = new Point();
+                point.X= this.LineAtt.Location.X + po.X;
+                point.Y = this.LineAtt.Location.Y + po.Y;
+                points.Add(point);
             }
             GraphicsPath gpath;
             gpath = new GraphicsPath();
