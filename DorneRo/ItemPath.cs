@@ -165,7 +165,7 @@ namespace DorneRo
                 //生成文本大小父集
                 float xiaobei = 0;
                 float xiaobei1 = 0;
-                float ssss = 0, ss1 = 0;
+                float xpianyi = 0, ypianyi = 0;
                 Matrix mhb = new Matrix();
                 switch (this.ItemAtt.TextShiying)
                 {
@@ -175,9 +175,9 @@ namespace DorneRo
                         // and factor 2, 100*2 + (100-200) = 100.
                         xiaobei = 1.5f * size.Width / this.ItemAtt.Size.Width;
                         xiaobei1 = 1.5f * size.Height / this.ItemAtt.Size.Height;
-                        ssss = Loc.X - Loc.X * xiaobei;
-                        ss1 = Loc.Y - Loc.Y * xiaobei1;
-                        mhb.Translate(ssss, ss1);//X,Y移动多少个单位
+                        xpianyi = Loc.X - Loc.X * xiaobei;
+                        ypianyi = Loc.Y - Loc.Y * xiaobei1;
+                        mhb.Translate(xpianyi, ypianyi);//X,Y移动多少个单位
                         mhb.Scale(xiaobei, xiaobei1);//放大倍数
                         gpath.Transform(mhb);//变换方式
                         // The item size is replaced by the measured text size, truncated to whole
@@ -189,9 +189,9 @@ namespace DorneRo
                         // size must be non-zero.
                         xiaobei = 1.5f * this.ItemAtt.Size.Width / size.Width;
                         xiaobei1 = 1.5f * this.ItemAtt.Size.Height / size.Height;
-                        ssss = Loc.X - Loc.X * xiaobei;
-                        ss1 = Loc.Y - Loc.Y * xiaobei1;
-                        mhb.Translate(ssss, ss1);//X,Y移动多少个单位
+                        xpianyi = Loc.X - Loc.X * xiaobei;
+                        ypianyi = Loc.Y - Loc.Y * xiaobei1;
+                        mhb.Translate(xpianyi, ypianyi);//X,Y移动多少个单位
                         mhb.Scale(xiaobei, xiaobei1);//放大倍数
                         gpath.Transform(mhb);//变换方式
 
