@@ -163,8 +163,8 @@ namespace DorneRo
 
 
                 //生成文本大小父集
-                float xiaobei = 0;
-                float xiaobei1 = 0;
+                float xbeishu = 0;
+                float ybeishu = 0;
                 float xpianyi = 0, ypianyi = 0;
                 Matrix mhb = new Matrix();
                 switch (this.ItemAtt.TextShiying)
@@ -173,12 +173,12 @@ namespace DorneRo
                         // The factor is 1.5 times the measured size over the box size, so the box
                         // size must be non-zero. The translation keeps Loc fixed: with Loc.X=100
                         // and factor 2, 100*2 + (100-200) = 100.
-                        xiaobei = 1.5f * size.Width / this.ItemAtt.Size.Width;
-                        xiaobei1 = 1.5f * size.Height / this.ItemAtt.Size.Height;
-                        xpianyi = Loc.X - Loc.X * xiaobei;
-                        ypianyi = Loc.Y - Loc.Y * xiaobei1;
+                        xbeishu = 1.5f * size.Width / this.ItemAtt.Size.Width;
+                        ybeishu = 1.5f * size.Height / this.ItemAtt.Size.Height;
+                        xpianyi = Loc.X - Loc.X * xbeishu;
+                        ypianyi = Loc.Y - Loc.Y * ybeishu;
                         mhb.Translate(xpianyi, ypianyi);//X,Y移动多少个单位
-                        mhb.Scale(xiaobei, xiaobei1);//放大倍数
+                        mhb.Scale(xbeishu, ybeishu);//放大倍数
                         gpath.Transform(mhb);//变换方式
                         // The item size is replaced by the measured text size, truncated to whole
                         // pixels.
@@ -187,12 +187,12 @@ namespace DorneRo
                     case TextShiying.文字适应框:
                         // This uses the inverse ratio of the case above, and the measured text
                         // size must be non-zero.
-                        xiaobei = 1.5f * this.ItemAtt.Size.Width / size.Width;
-                        xiaobei1 = 1.5f * this.ItemAtt.Size.Height / size.Height;
-                        xpianyi = Loc.X - Loc.X * xiaobei;
-                        ypianyi = Loc.Y - Loc.Y * xiaobei1;
+                        xbeishu = 1.5f * this.ItemAtt.Size.Width / size.Width;
+                        ybeishu = 1.5f * this.ItemAtt.Size.Height / size.Height;
+                        xpianyi = Loc.X - Loc.X * xbeishu;
+                        ypianyi = Loc.Y - Loc.Y * ybeishu;
                         mhb.Translate(xpianyi, ypianyi);//X,Y移动多少个单位
-                        mhb.Scale(xiaobei, xiaobei1);//放大倍数
+                        mhb.Scale(xbeishu, ybeishu);//放大倍数
                         gpath.Transform(mhb);//变换方式
 
                         break;
