@@ -89,17 +89,17 @@ namespace DorneRo
             get { return this.itemAtt; }
             set
             {
-                // The field is assigned before wirteitem so that the Size and Location change
+                // The field is assigned before writeitem so that the Size and Location change
                 // handlers it triggers see this ItemAtt.
                 itemAtt = value;
-                wirteitem();
+                writeitem();
             }
         }
 
         /// <summary>
         /// 根据itematt来构造控件的视图
         /// </summary>
-        private void wirteitem()
+        private void writeitem()
         {
             // Node must already be set because the location is offset by Node.Location. Setting
             // Size and Location here fires the change handlers, which write the same values back.
@@ -163,7 +163,7 @@ namespace DorneRo
         private void Item_LocationChanged(object sender, System.EventArgs e)
         {
             if (this.ItemAtt == null) return;
-            // Stores the position relative to the node, reversing the offset in wirteitem.
+            // Stores the position relative to the node, reversing the offset in writeitem.
             // Example: node (100,50) and control (130,70) give (30,20).
             Point newPoint = new Point(this.Location.X - this.Node.Location.X, this.Location.Y - this.Node.Location.Y);
             this.ItemAtt.Location = newPoint;
