@@ -120,15 +120,15 @@ namespace DorneRo
             bm = new Bitmap(ItemAtt.Size.Width, ItemAtt.Size.Height);
             old?.Dispose();
             Graphics gp = Graphics.FromImage(bm);
-            Point owirte = default(Point);
-            owirte.X = 0;
-            owirte.Y = 0;
+            Point origin = default(Point);
+            origin.X = 0;
+            origin.Y = 0;
             // Text takes precedence. The image is drawn only when the text is empty.
             if (string.IsNullOrEmpty(this.ItemAtt.Text))
             {
                 if (ItemAtt.Image != null)
                 {
-                    gp.DrawImage(ItemAtt.Image, owirte);
+                    gp.DrawImage(ItemAtt.Image, origin);
                 }
             }
             else
@@ -136,7 +136,7 @@ namespace DorneRo
                 StringFormat sf = new StringFormat();
                 sf.FormatFlags = this.ItemAtt.FormatFlags;
                 SolidBrush brush = new SolidBrush(this.ItemAtt.FontColor);
-                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, brush, owirte, sf);
+                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, brush, origin, sf);
                 brush.Dispose();
                 sf.Dispose();
             }
