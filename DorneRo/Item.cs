@@ -174,8 +174,8 @@ namespace DorneRo
             // IsPickBox must be set before the control loads to take effect.
             if (IsPickBox)
             {
-                PickBox picang = new PickBox();
-                picang.WireControl(this);
+                PickBox pc = new PickBox();
+                pc.WireControl(this);
             }
         }
 
