@@ -320,25 +320,25 @@ namespace DorneRo
                 line.Size.Width = (Math.Abs(p1.X - p2.X) == 0) ? line.Width : Math.Abs(p1.X - p2.X) + line.Width;
                 line.Size.Height = (Math.Abs(p1.Y - p2.Y) == 0) ? line.Width : Math.Abs(p1.Y - p2.Y);
 
-                Point p12 = p1;
-                p12.X -= line.Location.X;
-                p12.Y -= line.Location.Y;
+                Point start = p1;
+                start.X -= line.Location.X;
+                start.Y -= line.Location.Y;
 
-                Point p13 = p1;
-                p13.X -= line.Location.X;
-                p13.Y -= line.Location.Y - item.JuliLine;
+                Point startBend = p1;
+                startBend.X -= line.Location.X;
+                startBend.Y -= line.Location.Y - item.JuliLine;
 
-                Point p22 = p2;
-                p22.X -= line.Location.X;
-                p22.Y -= line.Location.Y;
+                Point end = p2;
+                end.X -= line.Location.X;
+                end.Y -= line.Location.Y;
 
-                Point p23 = p13;
-                p23.X = p22.X;
+                Point endBend = startBend;
+                endBend.X = end.X;
                 line.Points.Clear();
-                line.Points.Add(p12);
-                line.Points.Add(p13);
-                line.Points.Add(p23);
-                line.Points.Add(p22);
+                line.Points.Add(start);
+                line.Points.Add(startBend);
+                line.Points.Add(endBend);
+                line.Points.Add(end);
             }
         }
 

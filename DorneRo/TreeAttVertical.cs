@@ -294,27 +294,27 @@ namespace DorneRo
                 // and Size (40,42), with points (0,40), (JuliLine,40), (JuliLine,0) and (40,0).
                 line.Size.Height = (Math.Abs(p1.Y - p2.Y) == 0) ? line.Width : Math.Abs(p1.Y - p2.Y) + line.Width;
 
-                Point p12 = p1;
-                p12.X -= line.Location.X;
-                p12.Y -= line.Location.Y;
+                Point start = p1;
+                start.X -= line.Location.X;
+                start.Y -= line.Location.Y;
 
-                Point p13 = p1;
-                p13.X -= (line.Location.X - item.JuliLine);
-                p13.Y -= line.Location.Y;
+                Point startBend = p1;
+                startBend.X -= (line.Location.X - item.JuliLine);
+                startBend.Y -= line.Location.Y;
 
-                Point p22 = p2;
-                p22.X -= line.Location.X;
-                p22.Y -= line.Location.Y;
+                Point end = p2;
+                end.X -= line.Location.X;
+                end.Y -= line.Location.Y;
 
 
-                Point p23 = p13;
-                p23.Y = p22.Y;
+                Point endBend = startBend;
+                endBend.Y = end.Y;
 
                 line.Points.Clear();
-                line.Points.Add(p12);
-                line.Points.Add(p13);
-                line.Points.Add(p23);
-                line.Points.Add(p22);
+                line.Points.Add(start);
+                line.Points.Add(startBend);
+                line.Points.Add(endBend);
+                line.Points.Add(end);
             }
         }
 
