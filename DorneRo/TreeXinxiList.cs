@@ -45,20 +45,20 @@ namespace DorneRo
             
             n.ScaleSizeF = treeAtt.ScaleSizeF;
             NodeAtt na = treeAtt.NodeAtts.FirstOrDefault ();
-            NodeAtt na1 = new NodeAtt();
-            na.CopyTo(na1);
-            na1.Display = true;
-            ItemAtt ia1 = new ItemAtt();
-            na.Items[0].CopyTo(ia1);
-            ia1.NodeAtt = na1;
-            na1.Items.Add(ia1);
+            NodeAtt mubanNode = new NodeAtt();
+            na.CopyTo(mubanNode);
+            mubanNode.Display = true;
+            ItemAtt mubanItem = new ItemAtt();
+            na.Items[0].CopyTo(mubanItem);
+            mubanItem.NodeAtt = mubanNode;
+            mubanNode.Items.Add(mubanItem);
             int max = treeAtt.DicNoeAtt.Keys.Max() - treeAtt.DicNoeAtt.Keys.Min();
             NodeAtt n1 = null;
             for (int i = 0; i <= max; i++)
             {
                 int j = i + minleve;
                 string str = isnum?j.ToString() + danwei: WcfService_seldarex_i.NumAndCh.NumToChinese (j.ToString ()) + danwei;
-                NodeAtt n2 = na1.Copy();
+                NodeAtt n2 = mubanNode.Copy();
                 n2.Items[0].Text = str;
                 n2.Items[0].NodeAtt = n2;
                 if (i == 0)
