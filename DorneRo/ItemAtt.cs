@@ -109,8 +109,7 @@ namespace DorneRo
         public ItemAtt Copy()
         {
             byte[] b = Obj2Byt.ObjectToBytes(this);
-            ItemAtt i2 = (ItemAtt)Obj2Byt.BytesToObject(b);
-            return i2;
+            return (ItemAtt)Obj2Byt.BytesToObject(b);
         }
 
         /// <summary>

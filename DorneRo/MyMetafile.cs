@@ -66,8 +66,7 @@ namespace DorneRo
 
             // Recording ends when the returned Graphics is disposed, so dispose it before saving
             // Meta.
-            Graphics result = Graphics.FromImage(Meta);
-            return result;
+            return Graphics.FromImage(Meta);
         }
 
         /// <summary>
