@@ -170,8 +170,7 @@ namespace DorneRo
         {
             // One Item control is created per ItemAtt; those of the last build are dropped first.
             foreach (Control c in itemCtrs) c.Dispose();
-            List<Control> cts = itemCtrs;
-            cts.Clear();
+            itemCtrs.Clear();
             foreach (ItemAtt ia in this.NodeAtt.Items)
             {
                 Item item = new Item();
@@ -182,13 +181,13 @@ namespace DorneRo
                 // draw over it.
                 this.Parent.Controls.Add(item);
                 item.BringToFront();
-                cts.Add(item);
+                itemCtrs.Add(item);
                 item.MouseUp += new MouseEventHandler(Item_MouseUp);
 
             }
             // The node and its item list are handed together to ZhuheCtr once, at Load; later builds
             // refill the same list.
-            if (!IsLoad) new ZhuheCtr(this, cts);
+            if (!IsLoad) new ZhuheCtr(this, itemCtrs);
         }
 
         private void Item_MouseUp(object sender, MouseEventArgs e)
