@@ -83,7 +83,7 @@ namespace DorneRo
             image?.Dispose();
             image = null;
             Showmap();
-            // A same-sized tree gets no repaint from the size change, so the old drawing stayed.
+            // A same-sized tree gets no repaint from the size change, so the old drawing would stay.
             Invalidate();
         }
 
