@@ -89,17 +89,17 @@ namespace DorneRo
             get { return this.itemAtt; }
             set
             {
-                // The field is assigned before wirteitem so that the Size and Location change
+                // The field is assigned before writeitem so that the Size and Location change
                 // handlers it triggers see this ItemAtt.
                 itemAtt = value;
-                wirteitem();
+                writeitem();
             }
         }
 
         /// <summary>
         /// 根据itematt来构造控件的视图
         /// </summary>
-        private void wirteitem()
+        private void writeitem()
         {
             // Node must already be set because the location is offset by Node.Location. Setting
             // Size and Location here fires the change handlers, which write the same values back.
@@ -120,15 +120,15 @@ namespace DorneRo
             bm = new Bitmap(ItemAtt.Size.Width, ItemAtt.Size.Height);
             old?.Dispose();
             Graphics gp = Graphics.FromImage(bm);
-            Point owirte = default(Point);
-            owirte.X = 0;
-            owirte.Y = 0;
+            Point origin = default(Point);
+            origin.X = 0;
+            origin.Y = 0;
             // Text takes precedence. The image is drawn only when the text is empty.
             if (string.IsNullOrEmpty(this.ItemAtt.Text))
             {
                 if (ItemAtt.Image != null)
                 {
-                    gp.DrawImage(ItemAtt.Image, owirte);
+                    gp.DrawImage(ItemAtt.Image, origin);
                 }
             }
             else
@@ -136,7 +136,7 @@ namespace DorneRo
                 StringFormat sf = new StringFormat();
                 sf.FormatFlags = this.ItemAtt.FormatFlags;
                 SolidBrush brush = new SolidBrush(this.ItemAtt.FontColor);
-                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, brush, owirte, sf);
+                gp.DrawString(this.ItemAtt.Text, this.ItemAtt.Font, brush, origin, sf);
                 brush.Dispose();
                 sf.Dispose();
             }
@@ -163,7 +163,7 @@ namespace DorneRo
         private void Item_LocationChanged(object sender, System.EventArgs e)
         {
             if (this.ItemAtt == null) return;
-            // Stores the position relative to the node, reversing the offset in wirteitem.
+            // Stores the position relative to the node, reversing the offset in writeitem.
             // Example: node (100,50) and control (130,70) give (30,20).
             Point newPoint = new Point(this.Location.X - this.Node.Location.X, this.Location.Y - this.Node.Location.Y);
             this.ItemAtt.Location = newPoint;
@@ -174,8 +174,8 @@ namespace DorneRo
             // IsPickBox must be set before the control loads to take effect.
             if (IsPickBox)
             {
-                PickBox picang = new PickBox();
-                picang.WireControl(this);
+                PickBox pc = new PickBox();
+                pc.WireControl(this);
             }
         }
 
